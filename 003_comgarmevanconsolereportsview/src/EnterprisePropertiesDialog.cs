@@ -1,7 +1,6 @@
 using Gtk;
 
 using com.garmevan.console.common;
-using com.garmevan.console.common.rest;
 using com.garmevan.console.guiutil;
 
 namespace com.garmevan.console.reportsview

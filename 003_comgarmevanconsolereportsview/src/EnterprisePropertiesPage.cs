@@ -4,7 +4,6 @@ using System.Text;
 using Gtk;
 
 using com.garmevan.console.common;
-using com.garmevan.console.common.rest;
 using com.garmevan.console.guiutil;
 
 namespace com.garmevan.console.reportsview

@@ -119,6 +119,8 @@ namespace com.garmevan.console.reportsview
             bodyTxt = new TextView();
             var bodyScrollTxtAddView = new ScrolledWindow {ShadowType = ShadowType.EtchedIn};
             bodyScrollTxtAddView.Add(bodyTxt);
+            table.Attach(label, 0, 1, 4, 5);
+            table.Attach(bodyScrollTxtAddView, 1, 2, 4, 5);
 
             // Email Delivery Options Frame
             var frame = new Frame(ResMan.GetString("EmailDeliveryOptionsLabel")) {BorderWidth = 10};
@@ -307,11 +309,6 @@ namespace com.garmevan.console.reportsview
             var frame = new Frame(ResMan.GetString("FtpOptionsFrameTitle"));
             frame.Add(table);
             VBox.PackStart(frame,true,false,10); 
-
-            // Adds a second OK and Cancel pair that answer directly with their response, so these
-            // do not go through ValidInputs the way the base class buttons do.
-            AddButton(Stock.Ok, ResponseType.Ok);
-            AddButton(Stock.Cancel, ResponseType.Cancel);
         }
 
         public override void InitializeDeliveryState()

@@ -2,6 +2,7 @@ using System;
 using System.ComponentModel;
 
 using Gtk;
+using Container = Gtk.Container;
 
 using com.garmevan.console.common;
 using com.garmevan.console.guiutil;
