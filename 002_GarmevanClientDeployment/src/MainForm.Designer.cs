@@ -229,6 +229,7 @@ namespace Garmevan.ClientDeployment {
             this.Wizard.WizardSteps.Add(this.wpOptimisation);
             this.Wizard.WizardSteps.Add(this.wpAdditionalFiles);
             this.Wizard.WizardSteps.Add(this.wpCustomFields);
+            this.Wizard.WizardSteps.Add(this.wpMiscellaneous);
             this.Wizard.WizardSteps.Add(this.wpFinish);
             this.Wizard.BackButtonClick += new WizardBase.WizardClickEventHandler(this.Wizard_BackButtonClick);
             this.Wizard.CancelButtonClick += new System.EventHandler(this.Wizard_CancelButtonClick);
@@ -803,7 +804,7 @@ namespace Garmevan.ClientDeployment {
             // 
             // cmbProxyType
             // 
-            this.cmbProxyType.DataBindings.Add(new System.Windows.Forms.Binding("SelectedValue", this.deploymentBindingSource, "ProxyTypeAsString", true));
+            this.cmbProxyType.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.deploymentBindingSource, "ProxyTypeAsString", true));
             this.cmbProxyType.DataSource = this.proxyTypeNamesBindingSource;
             this.cmbProxyType.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cmbProxyType.Location = new System.Drawing.Point(16, 16);
@@ -1740,6 +1741,9 @@ namespace Garmevan.ClientDeployment {
             // 
             // wpFinish
             // 
+            this.wpFinish.Controls.Add(this.label10);
+            this.wpFinish.Controls.Add(this.tbOutputFolder);
+            this.wpFinish.Controls.Add(this.button1);
             this.wpFinish.Controls.Add(this.cbGetLatestClientUpdates);
             this.wpFinish.Controls.Add(this.pBar);
             this.wpFinish.Controls.Add(this.lblProgress);

@@ -12,7 +12,6 @@ using System.Windows.Forms;
 using Garmevan.ClientSE.Console;
 using Garmevan.Configuration;
 using Garmevan.ClientDeployment.Properties;
-using Garmevan.GUIFramework;
 using Garmevan.Utils;
 using WizardBase;
 using System.Net;
@@ -282,8 +281,11 @@ namespace Garmevan.ClientDeployment
         public MainForm(string[] args)
         {
             InitializeComponent();
+            EnableBindingFormatting(this);
             
             cmbLocale.DataSource= cultures;
+            // Mono's ListControl finds SelectedValue through ValueMember only.
+            cmbLocale.ValueMember = "Name";
             // initialise the global security certificate verification callback function
             ServicePointManager.ServerCertificateValidationCallback += ValidateRemoteCertificate;
             // initialise the global security protocol callback function
@@ -542,6 +544,18 @@ namespace Garmevan.ClientDeployment
             buildThread.WorkerSupportsCancellation = true;
             buildThread.DoWork += bt_DoWork;
             buildThread.RunWorkerCompleted += bt_RunWorkerCompleted;
+        }
+
+        /// <summary>
+        /// Mono's Binding drops the formattingEnabled argument of its longer constructors, which
+        /// every binding here passes as true; this sets it again.
+        /// </summary>
+        private static void EnableBindingFormatting(Control control)
+        {
+            foreach (Binding binding in control.DataBindings)
+                binding.FormattingEnabled = true;
+            foreach (Control child in control.Controls)
+                EnableBindingFormatting(child);
         }
 
         private void remapDisabledInstallerUIRadioButton()
