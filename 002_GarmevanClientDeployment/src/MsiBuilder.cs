@@ -113,7 +113,7 @@ namespace Garmevan.ClientDeployment
                 string arguments = string.Format("-a {0} -o \"{1}\" \"{2}\"", x64 ? "x64" : "x86", msiFileName, wxs);
                 if (!string.IsNullOrEmpty(customWiXFile))
                     arguments += " \"" + Path.GetFullPath(customWiXFile) + "\"";
-                RunWixl(arguments, Path.GetDirectoryName(Path.GetFullPath(customWiXFile ?? wxs)));
+                RunWixl(arguments);
                 progress("Deployment created successfully: " + msiFileName);
             }
             finally
@@ -170,7 +170,7 @@ namespace Garmevan.ClientDeployment
                     element.Add(new XElement(Wix + "Component", new XAttribute("Id", component), new XAttribute("Guid", "*"),
                                              x64 ? new XAttribute("Win64", "yes") : null,
                                              new XElement(Wix + "File", new XAttribute("Id", "f" + id), new XAttribute("Name", Path.GetFileName(file)),
-                                                          new XAttribute("Source", file), new XAttribute("KeyPath", "yes"))));
+                                                          new XAttribute("Source", "files" + file.Substring(files.Length)), new XAttribute("KeyPath", "yes"))));
                     feature.Add(new XElement(Wix + "ComponentRef", new XAttribute("Id", component)));
                 }
                 foreach (string sub in Directory.GetDirectories(path).OrderBy(d => d, StringComparer.Ordinal))
@@ -200,14 +200,14 @@ namespace Garmevan.ClientDeployment
             new XDocument(new XElement(Wix + "Wix", product)).Save(wxs);
         }
 
-        private static void RunWixl(string arguments, string workingDirectory)
+        // wixl reads each source's files relative to that source's folder.
+        private static void RunWixl(string arguments)
         {
             var info = new ProcessStartInfo("wixl", arguments)
             {
                 UseShellExecute = false,
                 RedirectStandardError = true,
-                RedirectStandardOutput = true,
-                WorkingDirectory = workingDirectory
+                RedirectStandardOutput = true
             };
             using (Process wixl = Process.Start(info))
             {
