@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using System.Linq;
-using System.Reflection;
 using Gtk;
 using Action = System.Action;
 using Xunit;
@@ -19,17 +18,6 @@ public class ConsoleDialogTests
     static ConsoleDialogTests()
     {
         Application.Init();
-    }
-
-    private static T Field<T>(object owner, string name)
-    {
-        for (Type type = owner.GetType(); type != null; type = type.BaseType)
-        {
-            FieldInfo field = type.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
-            if (field != null)
-                return (T)field.GetValue(owner);
-        }
-        throw new MissingFieldException(name);
     }
 
     /// <summary>
@@ -112,9 +100,9 @@ public class ConsoleDialogTests
         AppSettings.Instance.reportLastEmailCc = null;
         var dialog = new EmailDeliveryDialog("Email", new Window("console"), Settings(), null);
         dialog.InitializeDeliveryState();
-        Assert.Equal("a@example.com; b@example.com", Field<Entry>(dialog, "toTxt").Text);
-        Assert.Equal("Weekly report", Field<Entry>(dialog, "subjectTxt").Text);
-        Field<TextView>(dialog, "bodyTxt").Buffer.Text = "See attached ";
+        Assert.Equal("a@example.com; b@example.com", TestUtil.Field<Entry>(dialog, "toTxt").Text);
+        Assert.Equal("Weekly report", TestUtil.Field<Entry>(dialog, "subjectTxt").Text);
+        TestUtil.Field<TextView>(dialog, "bodyTxt").Buffer.Text = "See attached ";
         Assert.True(dialog.ValidInputs());
         var created = (EmailReportDelivery)dialog.GetDeliveryInstruction();
         Assert.Equal("a@example.com;b@example.com", created.To);
@@ -123,7 +111,7 @@ public class ConsoleDialogTests
 
         var editor = new EmailDeliveryDialog("Email", new Window("console"), Settings(), created);
         editor.InitializeDeliveryState();
-        Field<Entry>(editor, "ccTxt").Text = "c@example.com, ";
+        TestUtil.Field<Entry>(editor, "ccTxt").Text = "c@example.com, ";
         Assert.Same(created, editor.GetDeliveryInstruction());
         Assert.Equal("c@example.com", created.Cc);
         editor.Destroy();
@@ -134,7 +122,7 @@ public class ConsoleDialogTests
     {
         var dialog = new EmailDeliveryDialog("Email", new Window("console"), Settings(), new EmailReportDelivery());
         dialog.InitializeDeliveryState();
-        Entry from = Field<Entry>(dialog, "fromTxt"), to = Field<Entry>(dialog, "toTxt"), cc = Field<Entry>(dialog, "ccTxt");
+        Entry from = TestUtil.Field<Entry>(dialog, "fromTxt"), to = TestUtil.Field<Entry>(dialog, "toTxt"), cc = TestUtil.Field<Entry>(dialog, "ccTxt");
         bool valid = true;
         Assert.Equal(ResMan.GetString("EmailFromWarning"), ClosingErrors(() => valid = dialog.ValidInputs()));
         Assert.False(valid);
@@ -161,10 +149,10 @@ public class ConsoleDialogTests
         settings["myEmail"] = "me@example.com";
         var dialog = new EmailDeliveryDialog("Email", new Window("console"), settings, null);
         dialog.InitializeDeliveryState();
-        Field<Entry>(dialog, "toTxt").Text = "a@example.com";
+        TestUtil.Field<Entry>(dialog, "toTxt").Text = "a@example.com";
         Assert.True(dialog.ValidInputs());
         Assert.Equal(string.Empty, ((EmailReportDelivery)dialog.GetDeliveryInstruction()).From);
-        Field<RadioButton>(dialog, "myEmailChk").Active = true;
+        TestUtil.Field<RadioButton>(dialog, "myEmailChk").Active = true;
         Assert.True(dialog.ValidInputs());
         Assert.Equal("me@example.com", ((EmailReportDelivery)dialog.GetDeliveryInstruction()).From);
         dialog.Destroy();
@@ -177,12 +165,12 @@ public class ConsoleDialogTests
         dialog.InitializeDeliveryState();
         ResponseType response = ResponseType.None;
         dialog.Response += (o, a) => response = a.ResponseId;
-        Field<Entry>(dialog, "targetTxt").Text = "  ";
-        Field<Button>(dialog, "okBtn").Click();
+        TestUtil.Field<Entry>(dialog, "targetTxt").Text = "  ";
+        TestUtil.Field<Button>(dialog, "okBtn").Click();
         Assert.Equal(ResponseType.None, response);
-        Field<Entry>(dialog, "targetTxt").Text = "ftp://reports.example.com/in";
-        Field<Entry>(dialog, "usernameTxt").Text = "reports";
-        Field<Button>(dialog, "okBtn").Click();
+        TestUtil.Field<Entry>(dialog, "targetTxt").Text = "ftp://reports.example.com/in";
+        TestUtil.Field<Entry>(dialog, "usernameTxt").Text = "reports";
+        TestUtil.Field<Button>(dialog, "okBtn").Click();
         Assert.Equal(ResponseType.Ok, response);
         var ftp = (FTPReportDelivery)dialog.GetDeliveryInstruction();
         Assert.Equal("reports @ ftp://reports.example.com/in", ReportUtils.DeliveryText(ftp));
@@ -204,9 +192,9 @@ public class ConsoleDialogTests
         var page = new ReportDeliveryPage(wizard);
         wizard.AddPage(page);
         wizard.AddPage(new LastPage(wizard));
-        var store = Field<ListStore>(page, "delivStore");
-        var tree = Field<TreeView>(page, "delivTree");
-        Button add = Field<Button>(page, "addBtn");
+        var store = TestUtil.Field<ListStore>(page, "delivStore");
+        var tree = TestUtil.Field<TreeView>(page, "delivTree");
+        Button add = TestUtil.Field<Button>(page, "addBtn");
         var buttons = ((Container)add.Parent).Children.OfType<Button>().ToArray();
 
         Assert.Equal(ResMan.GetString("ReportDeliveryWarning"), ClosingErrors(() => wizard.Move(1)));
@@ -214,9 +202,9 @@ public class ConsoleDialogTests
 
         Func<string, Func<Window, bool>> fillTo = address => w =>
         {
-            Field<Entry>(w, "fromTxt").Text = "me@example.com";
-            Field<Entry>(w, "toTxt").Text = address;
-            Field<Button>(w, "okBtn").Click();
+            TestUtil.Field<Entry>(w, "fromTxt").Text = "me@example.com";
+            TestUtil.Field<Entry>(w, "toTxt").Text = address;
+            TestUtil.Field<Button>(w, "okBtn").Click();
             return true;
         };
         Answering(fillTo("a@example.com"), add.Click);

@@ -411,7 +411,11 @@ namespace Garmevan.ClientDeployment
 
 			helpFile = "file://" + helpFile;
 
-			Process.Start(helpFile);
+			// Mono's shell execute cannot open a file URL with an anchor, so it goes to xdg-open.
+			if (Environment.OSVersion.Platform == PlatformID.Unix)
+				Process.Start("xdg-open", "\"" + helpFile + "\"");
+			else
+				Process.Start(helpFile);
 		}
 
 		private void txtCustomFields_Validating(object sender, System.ComponentModel.CancelEventArgs e)

@@ -281,7 +281,7 @@ namespace Garmevan.ClientDeployment
         public MainForm(string[] args)
         {
             InitializeComponent();
-            EnableBindingFormatting(this);
+            MonoBindings.Fix(this, deploymentBindingSource, settingsBindingSource);
             
             cmbLocale.DataSource= cultures;
             // Mono's ListControl finds SelectedValue through ValueMember only.
@@ -546,18 +546,6 @@ namespace Garmevan.ClientDeployment
             buildThread.RunWorkerCompleted += bt_RunWorkerCompleted;
         }
 
-        /// <summary>
-        /// Mono's Binding drops the formattingEnabled argument of its longer constructors, which
-        /// every binding here passes as true; this sets it again.
-        /// </summary>
-        private static void EnableBindingFormatting(Control control)
-        {
-            foreach (Binding binding in control.DataBindings)
-                binding.FormattingEnabled = true;
-            foreach (Control child in control.Controls)
-                EnableBindingFormatting(child);
-        }
-
         private void remapDisabledInstallerUIRadioButton()
         {
             if (currentDeployment.InstallerUIFeaturesAndFolder)
@@ -586,6 +574,9 @@ namespace Garmevan.ClientDeployment
             }
             set
             {
+                // Mono's filter BindingSource passes the deployment's removal and addition on to
+                // the filter grid as its own rows; the grid is reset from the new list instead.
+                selectionFiltersBindingSource.RaiseListChangedEvents = false;
                 if (currentDeployment != null)
                 {
                     deploymentBindingSource.Remove(currentDeployment);
@@ -596,6 +587,8 @@ namespace Garmevan.ClientDeployment
                     deploymentBindingSource.Add(currentDeployment);
                     this.ApplyCurrentDeploymentSettings();
                 }
+                selectionFiltersBindingSource.RaiseListChangedEvents = true;
+                selectionFiltersBindingSource.ResetBindings(false);
             }
         }
         #endregion

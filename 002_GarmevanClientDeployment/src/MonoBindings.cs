@@ -1,0 +1,40 @@
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Windows.Forms;
+
+namespace Garmevan.ClientDeployment
+{
+    /// <summary>
+    /// Makes Mono's Windows Forms bindings behave as the form expects: Mono drops the
+    /// formattingEnabled argument of Binding's longer constructors (every binding here passes
+    /// true), and it does not read a binding again when its data source reports a changed
+    /// property, so controls bound to one value do not follow another control's edit.
+    /// </summary>
+    internal static class MonoBindings
+    {
+        public static void Fix(Control form, params BindingSource[] sources)
+        {
+            var bindings = new List<Binding>();
+            Collect(form, bindings);
+            foreach (Binding binding in bindings)
+                binding.FormattingEnabled = true;
+            foreach (BindingSource source in sources)
+            {
+                source.ListChanged += (sender, e) =>
+                {
+                    if (e.ListChangedType != ListChangedType.ItemChanged) return;
+                    foreach (Binding binding in bindings)
+                        binding.ReadValue();
+                };
+            }
+        }
+
+        private static void Collect(Control control, List<Binding> bindings)
+        {
+            foreach (Binding binding in control.DataBindings)
+                bindings.Add(binding);
+            foreach (Control child in control.Controls)
+                Collect(child, bindings);
+        }
+    }
+}

@@ -1,0 +1,328 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Windows.Forms;
+using Garmevan.ClientDeployment;
+using Garmevan.Configuration;
+using Garmevan.Utils;
+using WizardBase;
+using Xunit;
+
+/// <summary>
+/// The wizard's jobs, run through MainForm as the program starts it. The data folder lives in a
+/// folder of the tests' own (XDG_CONFIG_HOME).
+/// </summary>
+public class WizardTests : IDisposable
+{
+    internal static readonly string ConfigHome;
+
+    static WizardTests()
+    {
+        ConfigHome = TestUtil.TempFolder();
+        Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", ConfigHome);
+        // The wizard finds its folder through the entry assembly, as when it is started: running
+        // its Main once makes it the entry assembly of the tests' domain. The missing file ends
+        // that run before the form shows.
+        try
+        {
+            AppDomain.CurrentDomain.ExecuteAssembly(typeof(MainForm).Assembly.Location, new[] { "-load=" + Path.Combine(ConfigHome, "none.xml") });
+        }
+        catch (FileNotFoundException)
+        {
+        }
+    }
+
+    private MainForm form;
+
+    internal static MainForm Open(params string[] args)
+    {
+        var form = new MainForm(args);
+        form.Show();
+        Application.DoEvents();
+        return form;
+    }
+
+    public void Dispose()
+    {
+        if (form != null)
+            form.Dispose();
+        WebRequest.DefaultWebProxy = null;
+    }
+
+    /// <summary>
+    /// Runs action while a timer answers the first message box or dialog that opens with answer;
+    /// returns the message box's text or the dialog's title.
+    /// </summary>
+    internal static string Answering(DialogResult answer, Action action, Action<Form> fill = null)
+    {
+        string seen = null;
+        var timer = new Timer { Interval = 50 };
+        timer.Tick += (s, e) =>
+        {
+            Form modal = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal);
+            if (modal == null) return;
+            timer.Stop();
+            seen = modal.GetType().Name == "MessageBoxForm" ? TestUtil.Field<string>(modal, "msgbox_text") : modal.Text;
+            if (fill != null) fill(modal);
+            modal.DialogResult = answer;
+        };
+        timer.Start();
+        try
+        {
+            action();
+        }
+        finally
+        {
+            timer.Stop();
+        }
+        return seen;
+    }
+
+    private WizardControl Wizard { get { return TestUtil.Field<WizardControl>(form, "Wizard"); } }
+
+    private string StepName { get { return ((Control)Wizard.WizardSteps[Wizard.CurrentStepIndex]).Name; } }
+
+    private string Next()
+    {
+        Wizard.ButtonNext.PerformClick();
+        Application.DoEvents();
+        return StepName;
+    }
+
+    [Fact]
+    public void StartParsesTheCommandLine()
+    {
+        form = Open("-pv=5", "-epv=6", "-b=acme;Acme Backup,beta;Beta Backup", "-ns=accounts.example.com:8443", "-g=Corp\\Sales",
+                    "-k=KEY-1", "-e=DL,SE", "-property=INSTALLLEVEL=3", "bo",
+                    "-proxy=Type:Manual;Host:proxy.example.com;Port:3128;Local:true;User:bob;Pass:p:w");
+        Deployment deployment = form.CurrentDeployment;
+        Assert.Equal(5, deployment.SeDlprotocolVersion);
+        Assert.Equal(6, deployment.EseProtocolVersion);
+        Assert.Equal("acme", deployment.BrandId);
+        Assert.Equal("Beta Backup", form.Brands["beta"]);
+        Assert.True(TestUtil.Field<ComboBox>(form, "cmbBrandType").Visible);
+        Assert.Equal("accounts.example.com:8443", deployment.NameServerIP);
+        Assert.Contains("'\\sales' are shown", TestUtil.Field<Label>(form, "labelTypeNote").Text);
+        Assert.True(deployment.AllowAccountCreation);
+        Assert.Equal("KEY-1", deployment.AccountCreateKey);
+        Assert.Equal(new[] { "INSTALLLEVEL=3" }, deployment.PropertyOverridesList);
+        Assert.True(TestUtil.Field<RadioButton>(form, "rbClientTypeDL").Visible);
+        Assert.False(TestUtil.Field<RadioButton>(form, "rbClientTypeESE").Visible);
+        Assert.True(TestUtil.Field<RadioButton>(form, "rbBackupOperator").Visible);
+        Assert.True(deployment.IsSE);
+
+        var proxy = (WebProxy)WebRequest.DefaultWebProxy;
+        Assert.Equal(new Uri("http://proxy.example.com:3128/"), proxy.Address);
+        Assert.True(proxy.BypassProxyOnLocal);
+        NetworkCredential credential = proxy.Credentials.GetCredential(proxy.Address, "Basic");
+        Assert.Equal("bob", credential.UserName);
+        Assert.Equal("p:w", credential.Password);
+    }
+
+    [Fact]
+    public void StartWithOneBrandHidesTheListAndWithoutDataShowsTheError()
+    {
+        form = Open("-pv=5", "-b=acme;Acme Backup", "-e=ESE");
+        Assert.False(TestUtil.Field<ComboBox>(form, "cmbBrandType").Visible);
+        Assert.True(form.CurrentDeployment.IsESE);
+        form.Dispose();
+
+        string error = Answering(DialogResult.OK, () => form = Open("-b=acme;Acme Backup"));
+        Assert.Equal("The wizard requires protocol and brand data to function correctly.", error);
+    }
+
+    [Fact]
+    public void NextAndBackSkipTheStepsNotInUse()
+    {
+        Settings.Instance.ShowAdvancedOptions = false;
+        form = Open("-pv=5", "-epv=6", "-b=acme;Acme Backup", "-e=DL,SE");
+        Assert.Equal("wpStoragePlatform", Next());
+        form.CurrentDeployment.AllowAccountCreation = true;
+        form.CurrentDeployment.AccountCreateKey = null;
+        Assert.Equal("A valid account creation key is required.", Answering(DialogResult.OK, () => Next()));
+        Assert.Equal("wpStoragePlatform", StepName);
+        form.CurrentDeployment.AllowAccountCreation = false;
+        Assert.Equal("wpScheduling", Next());
+        Assert.Equal("wpFilters", Next());
+        Assert.Equal("wpExclusions", Next());
+        Assert.Equal("wpFinish", Next());
+        Wizard.Back();
+        Assert.Equal("wpExclusions", StepName);
+
+        form.Dispose();
+        Settings.Instance.ShowAdvancedOptions = true;
+        form = Open("-pv=5", "-epv=6", "-b=acme;Acme Backup");
+        Assert.True(TestUtil.Field<RadioButton>(form, "rbClientTypeESE").Checked);
+        string[] steps = { Next(), Next(), Next(), Next(), Next(), Next(), Next(), Next() };
+        Assert.Equal(new[] { "wpStoragePlatform", "wpScheduling", "wpExclusions", "wpInstaller", "wpAdditionalFiles",
+                             "wpCustomFields", "wpMiscellaneous", "wpFinish" }, steps);
+        Wizard.Back();
+        Assert.Equal("wpMiscellaneous", StepName);
+    }
+
+    [Fact]
+    public void SummaryAndNameServerWarnOfLoopbackAddresses()
+    {
+        form = Open("-pv=5", "-b=acme;Acme Backup", "-e=DL", "-ns=127.0.0.1");
+        var nameServer = TestUtil.Field<TextBox>(form, "edtNameServer");
+        Assert.Equal(System.Drawing.Color.Pink, nameServer.BackColor);
+        Wizard.CurrentStepIndex = Wizard.WizardSteps.Count - 1;
+        string summary = TestUtil.Field<Label>(form, "lblSummary").Text;
+        Assert.Contains("This wizard will generate a DL installer", summary);
+        Assert.Contains("SP address: 127.0.0.1", summary);
+        Assert.Contains("Warning - The Backup Client will be unable to connect", summary);
+        Assert.Contains("Backup Group: user will be prompted", summary);
+        Assert.Contains("Backup Account create: True", summary);
+
+        nameServer.Text = "accounts.example.com";
+        Assert.NotEqual(System.Drawing.Color.Pink, nameServer.BackColor);
+    }
+
+    [Fact]
+    public void SettingsSaveLoadResetAndCarryOverBetweenRuns()
+    {
+        form = Open("-pv=5", "-b=acme;Acme Backup", "-g=Sales", "-e=SE");
+        string file = Path.Combine(TestUtil.TempFolder(), "saved.xml");
+        form.CurrentDeployment.Exclusions = new[] { "*.tmp" };
+        form.CurrentDeployment.OSPlatformX64 = true;
+        form.CurrentDeployment.IsMinTxSize = true;
+        TestUtil.Call(form, "SaveToFile", file);
+
+        form.CurrentDeployment = new Deployment(true);
+        TestUtil.Call(form, "LoadFromFile", file);
+        Assert.True(form.CurrentDeployment.IsLoaded);
+        Assert.Equal(new[] { "*.tmp" }, form.CurrentDeployment.Exclusions);
+        Assert.Equal(Platform.X64, form.CurrentDeployment.OSPlatform);
+        Assert.Equal("Sales", form.CurrentDeployment.AccountGroupName);
+        Assert.True(TestUtil.Field<RadioButton>(form, "radioButtonSize").Checked);
+
+        string bad = Path.Combine(TestUtil.TempFolder(), "bad.xml");
+        File.WriteAllText(bad, "<Deployment><Exclusions>");
+        Deployment before = form.CurrentDeployment;
+        string warning = Answering(DialogResult.OK, () => TestUtil.Call(form, "LoadFromFile", bad));
+        Assert.StartsWith("There was a problem loading the file: ", warning);
+        Assert.Same(before, form.CurrentDeployment);
+
+        TestUtil.Field<LinkLabel>(form, "linkLabel2").Links[0].Enabled = true;
+        TestUtil.Call(form, "linkLabel2_LinkClicked_1", null, null);
+        Assert.Empty(form.CurrentDeployment.Exclusions);
+        Assert.Equal(Platform.X86, form.CurrentDeployment.OSPlatform);
+
+        // A closed, finished run leaves Settings.xml and Deployment.xml for the next run.
+        TestUtil.Field<CheckBox>(form, "checkBox11").Checked = true;
+        Assert.True(form.CurrentDeployment.ExclusionsEnabled);
+        Settings.Instance.LastSavedFileName = file;
+        TestUtil.Field<WizardControl>(form, "Wizard").ButtonCancel.Text = "Close";
+        form.Close();
+        Assert.True(File.Exists(Path.Combine(Settings.DefaultDataFolder(), "Settings.xml")));
+        Assert.True(ObjectXMLSerializer<Deployment>.Load(Settings.DefaultDeploymentFileName).ExclusionsEnabled);
+        Assert.Equal(file, ObjectXMLSerializer<Settings>.Load(Path.Combine(Settings.DefaultDataFolder(), "Settings.xml")).LastSavedFileName);
+
+        form = Open("-pv=5", "-b=acme;Acme Backup");
+        Assert.True(form.CurrentDeployment.ExclusionsEnabled);
+        File.Delete(Settings.DefaultDeploymentFileName);
+        form.Dispose();
+        Answering(DialogResult.OK, () => form = Open());
+        Assert.Equal(new[] { "*.tmp" }, form.CurrentDeployment.Exclusions);
+        Settings.Instance.LastSavedFileName = null;
+    }
+
+    [Fact]
+    public void PageEditsLandInTheDeploymentAndItsXml()
+    {
+        form = Open("-pv=5", "-b=acme;Acme Backup", "-e=DL");
+        Deployment deployment = form.CurrentDeployment;
+        var grid = TestUtil.Field<DataGridView>(form, "gridFilters");
+        TestUtil.Call(form, "btnFilterAdd_Click", null, null);
+        grid.EndEdit();
+        deployment.SelectionFilters[0].Description = "Documents";
+        deployment.SelectionFilters[0].Mask = "*.doc";
+        TestUtil.Call(form, "btnFilterAdd_Click", null, null);
+        grid.EndEdit();
+        TestUtil.Call(form, "gridFilters_Validating", null, new System.ComponentModel.CancelEventArgs());
+        Assert.Equal(new[] { "Documents=*.doc" }, deployment.Filters);
+
+        Answering(DialogResult.OK, () => TestUtil.Call(form, "button4_Click", null, null), dialog =>
+        {
+            var add = (dlgAddSelection)dialog;
+            Assert.Equal(new object[] { "[All Files]", "Documents" }, add.comboBox2.Items.Cast<object>());
+            add.comboBox1.Text = "D:\\";
+            add.textBox4.Text = "Work";
+            add.comboBox2.Text = "Documents";
+        });
+        Assert.Equal(new[] { "D:\\Work=Documents" }, deployment.InitialSelection);
+        var list = TestUtil.Field<ListBox>(form, "lbInitialSelection");
+        list.SelectedIndex = 0;
+        Answering(DialogResult.OK, () => TestUtil.Call(form, "button6_Click", null, null), dialog =>
+        {
+            var edit = (dlgAddSelection)dialog;
+            Assert.Equal("Work", edit.textBox4.Text);
+            edit.textBox4.Text = "Projects";
+        });
+        Assert.Equal(new[] { "D:\\Projects=Documents" }, deployment.InitialSelection);
+        list.SelectedIndex = 0;
+        TestUtil.Call(form, "toolStripMenuItem1_Click", null, null);
+        Assert.Empty(deployment.InitialSelection);
+
+        deployment.CustomFields = new[] { "Department", "", null, "Cost centre" };
+        TestUtil.Call(form, "txtCustomFields_Validating", null, new System.ComponentModel.CancelEventArgs());
+        Assert.Equal(new[] { "Department", "Cost centre" }, deployment.CustomFields);
+
+        string file = Path.Combine(TestUtil.TempFolder(), "edits.xml");
+        TestUtil.Call(form, "SaveToFile", file);
+        string xml = File.ReadAllText(file);
+        Assert.Contains("Documents=*.doc", xml);
+        Assert.Contains("Cost centre", xml);
+    }
+
+    [Fact]
+    public void OutputFolderResetsAndOptimisationBarsFollowTheChoice()
+    {
+        form = Open("-pv=5", "-b=acme;Acme Backup", "-e=SE");
+        var output = TestUtil.Field<TextBox>(form, "tbOutputFolder");
+        output.Text = "/no/such/folder";
+        Assert.Equal(Settings.Instance.LastOutputFolder, output.Text);
+        Assert.True(Directory.Exists(output.Text));
+
+        int[] Bars(bool local, bool time)
+        {
+            form.CurrentDeployment.IsLocal = local;
+            form.CurrentDeployment.IsMinTimeAndDisk = time;
+            TestUtil.Call(form, "setOptimisationSummary");
+            return new[] { "pBarDU", "pBarTS", "pBarPT" }.Select(bar => TestUtil.Field<ProgressBarEx>(form, bar).Value).ToArray();
+        }
+        Assert.Equal(new[] { 10, 100, 100 }, Bars(true, true));
+        Assert.Equal(new[] { 10, 70, 70 }, Bars(true, false));
+        Assert.Equal(new[] { 60, 40, 60 }, Bars(false, true));
+        Assert.Equal(new[] { 100, 20, 10 }, Bars(false, false));
+        Assert.Equal("Yes", TestUtil.Field<Label>(form, "lblResSup").Text);
+    }
+
+    [Fact]
+    public void LicenceIsCreatedAndOpenedAndHelpOpensAtTheStep()
+    {
+        string wordpad = TestUtil.FakeProgram("wordpad");
+        string xdgOpen = TestUtil.FakeProgram("xdg-open");
+        form = Open("-pv=5", "-b=acme;Acme Backup", "-e=SE");
+        string licence = Path.Combine(Settings.DefaultDataFolder(), "Licence.rtf");
+        File.Delete(licence);
+        TestUtil.Call(form, "linkLabelLicence_LinkClicked", null, null);
+        Assert.True(File.Exists(licence));
+        Assert.True(TestUtil.Field<CheckBox>(form, "chkDisplayLicence").Enabled);
+        Assert.Equal("Edit Licence Agreement file...", TestUtil.Field<LinkLabel>(form, "linkLblLicence").Text);
+        WaitFor(wordpad);
+        Assert.Contains(licence, File.ReadAllText(wordpad));
+
+        Wizard.ButtonNext.PerformClick();
+        TestUtil.Call(form, "Wizard_HelpButtonClick", null, null);
+        WaitFor(xdgOpen);
+        Assert.EndsWith("Help/index.html#StoragePlatform", File.ReadAllText(xdgOpen).Trim());
+    }
+
+    private static void WaitFor(string file)
+    {
+        for (int i = 0; i < 100 && !File.Exists(file); i++)
+            System.Threading.Thread.Sleep(50);
+    }
+}
