@@ -65,7 +65,7 @@ public class WizardTests : IDisposable
             timer.Stop();
             seen = modal.GetType().Name == "MessageBoxForm" ? TestUtil.Field<string>(modal, "msgbox_text") : modal.Text;
             if (fill != null) fill(modal);
-            modal.DialogResult = answer;
+            if (modal.Visible) modal.DialogResult = answer;
         };
         timer.Start();
         try

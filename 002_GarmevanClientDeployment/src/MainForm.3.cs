@@ -265,7 +265,7 @@ namespace Garmevan.ClientDeployment
                 Version platformVersion2 = new Version(relServerPath.Split('\\')[2]); // Retrieve version from path 5.5.X or 5.6.X
                 // Cuts the cached path at the first "Java" (any case). The layout
                 // java*\protocol\version\... then puts the version at element 2.
-                Version cachedVersion2 = new Version(latestClientUpdatePath.Substring(latestClientUpdatePath.IndexOf("Java", StringComparison.OrdinalIgnoreCase)).Split('\\')[2]);
+                Version cachedVersion2 = new Version(latestClientUpdatePath.Substring(latestClientUpdatePath.IndexOf("Java", StringComparison.OrdinalIgnoreCase)).Split('\\', '/')[2]);
                 if (platformVersion2 > cachedVersion2)
                 {
 

@@ -104,8 +104,8 @@ def make_samples(root):
           {'BackupClient.jar': 'Backup Client ESE 18.3.0\n', 'lib/client.properties': 'edition=ESE\n'})
     write('brand/acme/7/BrandUpdate_ESE_acme_v2.1.zip', {'brand/brand.properties': 'brand=acme\n'})
     for bits in ('32', '64'):
-        write('Java/Windows/%s/JRE_Windows_%s_v8.0.392.zip' % (bits, bits), {'jre/bin/java.exe': 'JRE 8 %s-bit\n' % bits})
-        write('Java/Windows/%s/11/JRE_Windows_%s_v11.0.21.zip' % (bits, bits), {'jre/bin/java.exe': 'JRE 11 %s-bit\n' % bits})
+        write('Java/Windows/%s/JRE_Windows_%s_v8.0.392.zip' % (bits, bits), {'bin/java.exe': 'JRE 8 %s-bit\n' % bits})
+        write('Java/Windows/%s/11/JRE_Windows_%s_v11.0.21.zip' % (bits, bits), {'bin/java.exe': 'JRE 11 %s-bit\n' % bits})
 
 
 def main():
