@@ -26,7 +26,6 @@ internal static class Program
                 var move = new GroupMoveDialog("Group", parent, new[] { "Head Office", "Branch Offices" },
                                                args.Length > 1 && args[1] == "cert");
                 move.lblSourceGroup.Text = "Sales";
-                move.ShowAll();
                 Console.WriteLine((ResponseType)move.Run() == ResponseType.Ok ? "Target: " + move.cmbGroup.ActiveText : "Cancelled");
                 move.Destroy();
                 break;
@@ -53,7 +52,6 @@ internal static class Program
                     ? (ReportDeliveryDialog)new EmailDeliveryDialog("E-mail Report Delivery", parent, settings, null)
                     : new FTPDeliveryDialog("FTP Report Delivery", parent, settings, null);
                 dialog.InitializeDeliveryState();
-                dialog.ShowAll();
                 Console.WriteLine((ResponseType)dialog.Run() == ResponseType.Ok ? Describe(dialog.GetDeliveryInstruction()) : "Cancelled");
                 dialog.Destroy();
                 break;

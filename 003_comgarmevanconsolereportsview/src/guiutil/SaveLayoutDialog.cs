@@ -18,6 +18,13 @@ namespace com.garmevan.console.guiutil
                 SetDefaultSize(size[0], size[1]);
         }
 
+        // The subclasses build their content after this constructor; it is shown with the dialog.
+        protected override void OnShown()
+        {
+            VBox.ShowAll();
+            base.OnShown();
+        }
+
         protected override void OnResponse(ResponseType response)
         {
             AppSettings.Instance.StoreLayout(this);

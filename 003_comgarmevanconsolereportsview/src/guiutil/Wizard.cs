@@ -55,6 +55,7 @@ namespace com.garmevan.console.guiutil
             pages.Add(page);
             if (current < 0)
                 ShowPage(0);
+            UpdateButtons();
         }
 
         /// <summary>
@@ -96,9 +97,14 @@ namespace com.garmevan.console.guiutil
             descriptionLabel.Text = page.StepDescription;
             pageBox.PackStart(page, true, true, 0);
             page.ShowAll();
-            backBtn.Sensitive = index > 0;
-            nextBtn.Sensitive = index < pages.Count - 1;
-            finishBtn.Sensitive = index == pages.Count - 1;
+            UpdateButtons();
+        }
+
+        private void UpdateButtons()
+        {
+            backBtn.Sensitive = current > 0;
+            nextBtn.Sensitive = current < pages.Count - 1;
+            finishBtn.Sensitive = current == pages.Count - 1;
         }
     }
 
