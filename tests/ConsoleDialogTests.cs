@@ -200,8 +200,10 @@ public class ConsoleDialogTests
         Assert.Equal(ResMan.GetString("ReportDeliveryWarning"), ClosingErrors(() => wizard.Move(1)));
         Assert.Equal(0, wizard.CurrentPageIndex);
 
+        bool shown = true;
         Func<string, Func<Window, bool>> fillTo = address => w =>
         {
+            shown &= TestUtil.Field<Entry>(w, "toTxt").Visible;
             TestUtil.Field<Entry>(w, "fromTxt").Text = "me@example.com";
             TestUtil.Field<Entry>(w, "toTxt").Text = address;
             TestUtil.Field<Button>(w, "okBtn").Click();
@@ -211,6 +213,7 @@ public class ConsoleDialogTests
         Answering(fillTo("b@example.com"), add.Click);
         Answering(w => { ((Dialog)w).Respond(ResponseType.Cancel); return true; }, add.Click);
         Assert.Equal(2, store.IterNChildren());
+        Assert.True(shown);
 
         TreeIter first;
         store.GetIterFirst(out first);

@@ -187,6 +187,7 @@ public class WizardTests : IDisposable
         form.CurrentDeployment.Exclusions = new[] { "*.tmp" };
         form.CurrentDeployment.OSPlatformX64 = true;
         form.CurrentDeployment.IsMinTxSize = true;
+        form.CurrentDeployment.Filters = new[] { "Documents=*.doc" };
         TestUtil.Call(form, "SaveToFile", file);
 
         form.CurrentDeployment = new Deployment(true);
@@ -196,6 +197,7 @@ public class WizardTests : IDisposable
         Assert.Equal(Platform.X64, form.CurrentDeployment.OSPlatform);
         Assert.Equal("Sales", form.CurrentDeployment.AccountGroupName);
         Assert.True(TestUtil.Field<RadioButton>(form, "radioButtonSize").Checked);
+        Assert.Equal("Documents", TestUtil.Field<DataGridView>(form, "gridFilters").Rows[0].Cells[0].Value);
 
         string bad = Path.Combine(TestUtil.TempFolder(), "bad.xml");
         File.WriteAllText(bad, "<Deployment><Exclusions>");
@@ -242,6 +244,14 @@ public class WizardTests : IDisposable
         grid.EndEdit();
         TestUtil.Call(form, "gridFilters_Validating", null, new System.ComponentModel.CancelEventArgs());
         Assert.Equal(new[] { "Documents=*.doc" }, deployment.Filters);
+        Assert.Equal("*.doc", grid.Rows[0].Cells[1].Value);
+
+        var proxy = TestUtil.Field<ComboBox>(form, "cmbProxyType");
+        Assert.Equal(deployment.ProxyTypeNames, proxy.Items.Cast<string>());
+        proxy.SelectedIndex = 2;
+        proxy.DataBindings[0].WriteValue();
+        Assert.True(deployment.ProxyTypeRequiresHost);
+        Assert.True(TestUtil.Field<TextBox>(form, "txtProxyHost").Enabled);
 
         Answering(DialogResult.OK, () => TestUtil.Call(form, "button4_Click", null, null), dialog =>
         {

@@ -557,6 +557,13 @@ namespace Garmevan.ClientDeployment
 
         private void ApplyCurrentDeploymentSettings()
         {
+            // Mono's BindingSource forgets a DataMember set before its DataSource (as
+            // InitializeComponent sets them) and does not follow the current item, so the lists
+            // are bound directly and the grid binds its columns again.
+            selectionFiltersBindingSource.DataSource = currentDeployment.SelectionFilters;
+            proxyTypeNamesBindingSource.DataSource = currentDeployment.ProxyTypeNames;
+            gridFilters.DataSource = null;
+            gridFilters.DataSource = selectionFiltersBindingSource;
             lbInitialSelection.Items.Clear();
             foreach (string item in currentDeployment.InitialSelection)
             {
@@ -574,9 +581,6 @@ namespace Garmevan.ClientDeployment
             }
             set
             {
-                // Mono's filter BindingSource passes the deployment's removal and addition on to
-                // the filter grid as its own rows; the grid is reset from the new list instead.
-                selectionFiltersBindingSource.RaiseListChangedEvents = false;
                 if (currentDeployment != null)
                 {
                     deploymentBindingSource.Remove(currentDeployment);
@@ -587,8 +591,6 @@ namespace Garmevan.ClientDeployment
                     deploymentBindingSource.Add(currentDeployment);
                     this.ApplyCurrentDeploymentSettings();
                 }
-                selectionFiltersBindingSource.RaiseListChangedEvents = true;
-                selectionFiltersBindingSource.ResetBindings(false);
             }
         }
         #endregion

@@ -7,8 +7,8 @@ namespace Garmevan.ClientDeployment
     /// <summary>
     /// Makes Mono's Windows Forms bindings behave as the form expects: Mono drops the
     /// formattingEnabled argument of Binding's longer constructors (every binding here passes
-    /// true), and it does not read a binding again when its data source reports a changed
-    /// property, so controls bound to one value do not follow another control's edit.
+    /// true); it does not read a binding again when its data source reports a changed property,
+    /// so controls bound to one value do not follow another control's edit.
     /// </summary>
     internal static class MonoBindings
     {
