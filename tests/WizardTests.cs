@@ -223,6 +223,9 @@ public class WizardTests : IDisposable
 
         form = Open("-pv=5", "-b=acme;Acme Backup");
         Assert.True(form.CurrentDeployment.ExclusionsEnabled);
+        form.Dispose();
+        form = Open("-load=" + file, "-pv=5", "-b=acme;Acme Backup");
+        Assert.Equal(new[] { "*.tmp" }, form.CurrentDeployment.Exclusions);
         File.Delete(Settings.DefaultDeploymentFileName);
         form.Dispose();
         Answering(DialogResult.OK, () => form = Open());
