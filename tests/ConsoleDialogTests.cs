@@ -163,6 +163,7 @@ public class ConsoleDialogTests
     {
         var dialog = new FTPDeliveryDialog("FTP", new Window("console"), Settings(), null);
         dialog.InitializeDeliveryState();
+        Assert.Single(dialog.ActionArea.Children.OfType<Button>(), b => b.Label == Stock.Ok);
         ResponseType response = ResponseType.None;
         dialog.Response += (o, a) => response = a.ResponseId;
         TestUtil.Field<Entry>(dialog, "targetTxt").Text = "  ";
