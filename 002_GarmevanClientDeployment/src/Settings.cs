@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.IO;
-using System.Xml.Serialization;
 using Garmevan.Utils;
 
 namespace Garmevan.ClientDeployment
@@ -71,7 +70,6 @@ namespace Garmevan.ClientDeployment
             return folder;
         }
 
-        [XmlIgnore]
         public static string DefaultDeploymentFileName
         {
             get { return Path.Combine(DefaultDataFolder(), "Deployment.xml"); }
