@@ -124,12 +124,13 @@ namespace Garmevan.ClientDeployment
 
         private static void Extract(string zip, string folder)
         {
+            string root = Path.GetFullPath(folder) + Path.DirectorySeparatorChar;
             using (ZipArchive archive = ZipFile.OpenRead(zip))
             {
                 foreach (ZipArchiveEntry entry in archive.Entries)
                 {
                     string path = Path.GetFullPath(Path.Combine(folder, entry.FullName));
-                    if (!path.StartsWith(Path.GetFullPath(folder) + Path.DirectorySeparatorChar))
+                    if (!path.StartsWith(root))
                         throw new IOException("Invalid path in " + zip + ": " + entry.FullName);
                     Directory.CreateDirectory(Path.GetDirectoryName(path));
                     if (entry.Name.Length > 0)
