@@ -119,7 +119,7 @@ public class DownloadTests : IClassFixture<AccountServer>, IDisposable
     [Fact]
     public void BuildDownloadsIntoTheCacheKeepsItAndRenewsItWhenTheServerHasNewer()
     {
-        string explorer = TestUtil.FakeProgram("explorer");
+        string xdgOpen = TestUtil.FakeProgram("xdg-open");
         string output = TestUtil.TempFolder();
         form = WizardTests.Open("-pv=5", "-b=acme;Acme Backup", "-e=SE", "-ns=" + server.Address, "-g=Sales");
         Build(output);
@@ -145,9 +145,9 @@ public class DownloadTests : IClassFixture<AccountServer>, IDisposable
         Assert.True(File.Exists(UpdateToDeploy));
         File.Delete(Path.Combine(server.Root, "java11", "5", "18.4.0", "acme", "ClientUpdate_windows_SE_v18.4.0.zip"));
 
+        // Closing runs explorer /select,"<msi>", whose stand-in opens the .msi's folder.
         form.Close();
-        for (int i = 0; i < 100 && !File.Exists(explorer); i++) Thread.Sleep(50);
-        Assert.Equal("/select," + msi, File.ReadAllText(explorer).Trim());
+        Assert.Equal(output, WizardTests.WaitFor(xdgOpen, 1));
     }
 
     [Fact]

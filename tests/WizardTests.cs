@@ -21,6 +21,9 @@ public class WizardTests : IDisposable
     {
         ConfigHome = TestUtil.TempFolder();
         Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", ConfigHome);
+        // As the start command does, the stand-ins for wordpad and explorer come first on PATH.
+        string stubs = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "..", "stubs", "bin"));
+        Environment.SetEnvironmentVariable("PATH", stubs + ":" + Environment.GetEnvironmentVariable("PATH"));
         // The wizard finds its folder through the entry assembly, as when it is started: running
         // its Main once makes it the entry assembly of the tests' domain. The missing file ends
         // that run before the form shows.
@@ -315,27 +318,27 @@ public class WizardTests : IDisposable
     [Fact]
     public void LicenceIsCreatedAndOpenedAndHelpOpensAtTheStep()
     {
-        string wordpad = TestUtil.FakeProgram("wordpad");
         string xdgOpen = TestUtil.FakeProgram("xdg-open");
         form = Open("-pv=5", "-b=acme;Acme Backup", "-e=SE");
         string licence = Path.Combine(Settings.DefaultDataFolder(), "Licence.rtf");
         File.Delete(licence);
-        TestUtil.Call(form, "linkLabelLicence_LinkClicked", null, null);
+        Assert.Null(Answering(DialogResult.OK, () => TestUtil.Call(form, "linkLabelLicence_LinkClicked", null, null)));
         Assert.True(File.Exists(licence));
         Assert.True(TestUtil.Field<CheckBox>(form, "chkDisplayLicence").Enabled);
         Assert.Equal("Edit Licence Agreement file...", TestUtil.Field<LinkLabel>(form, "linkLblLicence").Text);
-        WaitFor(wordpad);
-        Assert.Contains(licence, File.ReadAllText(wordpad));
+        // The wordpad stand-in hands the licence file to xdg-open.
+        Assert.Equal(licence, WaitFor(xdgOpen, 1));
 
         Wizard.ButtonNext.PerformClick();
         TestUtil.Call(form, "Wizard_HelpButtonClick", null, null);
-        WaitFor(xdgOpen);
-        Assert.EndsWith("Help/index.html#StoragePlatform", File.ReadAllText(xdgOpen).Trim());
+        Assert.EndsWith("Help/index.html#StoragePlatform", WaitFor(xdgOpen, 2));
     }
 
-    private static void WaitFor(string file)
+    /// <summary>Waits for a fake program's nth run; returns its arguments.</summary>
+    internal static string WaitFor(string log, int run)
     {
-        for (int i = 0; i < 100 && !File.Exists(file); i++)
+        for (int i = 0; i < 100 && (!File.Exists(log) || File.ReadAllLines(log).Length < run); i++)
             System.Threading.Thread.Sleep(50);
+        return File.ReadAllLines(log)[run - 1];
     }
 }
