@@ -121,7 +121,11 @@ public class DownloadTests : IClassFixture<AccountServer>, IDisposable
     {
         string xdgOpen = TestUtil.FakeProgram("xdg-open");
         string output = TestUtil.TempFolder();
-        form = WizardTests.Open("-pv=5", "-b=acme;Acme Backup", "-e=SE", "-ns=" + server.Address, "-g=Sales");
+        form = WizardTests.Open("-pv=5", "-b=acme;Acme Backup", "-e=SE", "-ns=" + server.Address, "-g=Sales", "-k=KEY-SE-123");
+        string[] enabled = { "AllowAccountCreation", "AutoBackupEnabled", "InitialSelectionEnabled", "ExclusionCutOffDateEnabled",
+                             "DisplayLicenceEnabled", "CustomFieldsEnabled" };
+        foreach (string name in enabled)
+            typeof(Deployment).GetProperty(name).SetValue(form.CurrentDeployment, true);
         Build(output);
         string cached = Path.Combine(cache, "java11", "5", "18.3.0", "acme", "ClientUpdate_windows_SE_v18.3.0.zip");
         Assert.True(File.Exists(cached));
@@ -131,6 +135,14 @@ public class DownloadTests : IClassFixture<AccountServer>, IDisposable
         Assert.Equal("Close", Wizard.ButtonCancel.Text);
         Assert.True(TestUtil.Field<CheckBox>(form, "cbOpenFolder").Checked);
         Assert.Contains("BackupClient.jar", TestUtil.Run("msiinfo", "export \"" + msi + "\" File"));
+        // The save dialog that Build opens leaves the settings that the form's controls enable.
+        string extracted = TestUtil.TempFolder();
+        TestUtil.Run("msiextract", "-C \"" + extracted + "\" \"" + msi + "\"");
+        string xml = File.ReadAllText(Directory.GetFiles(extracted, "Deployment.xml", SearchOption.AllDirectories).Single());
+        Assert.Contains("<AccountCreateKey>KEY-SE-123</AccountCreateKey>", xml);
+        foreach (string name in enabled)
+            Assert.Contains("<" + name + ">true</" + name + ">", xml);
+        Assert.True(TestUtil.Field<CheckBox>(form, "cbAllowAccountCreation").Checked);
 
         DateTime downloaded = File.GetLastWriteTimeUtc(cached);
         File.SetLastWriteTimeUtc(Path.Combine(server.Root, "java11", "5", "18.3.0", "acme", "ClientUpdate_windows_SE_v18.3.0.zip"), downloaded);

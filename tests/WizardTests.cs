@@ -165,6 +165,25 @@ public class WizardTests : IDisposable
     }
 
     [Fact]
+    public void EditionClicksStayAndTheStepsAndSummaryFollow()
+    {
+        form = Open("-pv=5", "-epv=6", "-b=acme;Acme Backup");
+        foreach (string edition in new[] { "DL", "SE", "ESE" })
+        {
+            Wizard.CurrentStepIndex = 0;
+            var choice = TestUtil.Field<RadioButton>(form, "rbClientType" + edition);
+            choice.Focus();
+            choice.PerformClick();
+            Wizard.ButtonNext.Focus();
+            Assert.Equal("wpStoragePlatform", Next());
+            Assert.Equal(edition, form.CurrentDeployment.EditionAsString);
+            Assert.True(choice.Checked);
+            Wizard.CurrentStepIndex = Wizard.WizardSteps.Count - 1;
+            Assert.Contains(" " + edition + " installer", TestUtil.Field<Label>(form, "lblSummary").Text);
+        }
+    }
+
+    [Fact]
     public void SummaryAndNameServerWarnOfLoopbackAddresses()
     {
         form = Open("-pv=5", "-b=acme;Acme Backup", "-e=DL", "-ns=127.0.0.1");
@@ -242,15 +261,30 @@ public class WizardTests : IDisposable
         form = Open("-pv=5", "-b=acme;Acme Backup", "-e=DL");
         Deployment deployment = form.CurrentDeployment;
         var grid = TestUtil.Field<DataGridView>(form, "gridFilters");
-        TestUtil.Call(form, "btnFilterAdd_Click", null, null);
-        grid.EndEdit();
-        deployment.SelectionFilters[0].Description = "Documents";
-        deployment.SelectionFilters[0].Mask = "*.doc";
+        foreach (string[] filter in new[] { new[] { "Documents", "*.doc" }, new[] { "Pictures", "*.jpg" } })
+        {
+            TestUtil.Call(form, "btnFilterAdd_Click", null, null);
+            grid.EditingControl.Text = filter[0];
+            grid.CurrentCell = grid.CurrentRow.Cells[1];
+            grid.BeginEdit(true);
+            grid.EditingControl.Text = filter[1];
+            grid.EndEdit();
+        }
         TestUtil.Call(form, "btnFilterAdd_Click", null, null);
         grid.EndEdit();
         TestUtil.Call(form, "gridFilters_Validating", null, new System.ComponentModel.CancelEventArgs());
-        Assert.Equal(new[] { "Documents=*.doc" }, deployment.Filters);
-        Assert.Equal("*.doc", grid.Rows[0].Cells[1].Value);
+        Assert.Equal(new[] { "Documents=*.doc", "Pictures=*.jpg" }, deployment.Filters);
+        // The grid draws each filter's text: a cell drawn in one colour is blank.
+        Wizard.CurrentStepIndex = Wizard.WizardSteps.IndexOf(TestUtil.Field<WizardStep>(form, "wpFilters"));
+        var drawn = new System.Drawing.Bitmap(grid.Width, grid.Height);
+        grid.DrawToBitmap(drawn, new System.Drawing.Rectangle(0, 0, grid.Width, grid.Height));
+
+        foreach (int cell in new[] { 0, 1, 2, 3 })
+        {
+            System.Drawing.Rectangle bounds = grid.GetCellDisplayRectangle(cell % 2, cell / 2, false);
+            bounds.Inflate(-2, -2);
+            Assert.True(Enumerable.Range(bounds.Left, bounds.Width).SelectMany(x => Enumerable.Range(bounds.Top, bounds.Height).Select(y => drawn.GetPixel(x, y))).Distinct().Count() > 1);
+        }
 
         var proxy = TestUtil.Field<ComboBox>(form, "cmbProxyType");
         Assert.Equal(deployment.ProxyTypeNames, proxy.Items.Cast<string>());
@@ -262,7 +296,7 @@ public class WizardTests : IDisposable
         Answering(DialogResult.OK, () => TestUtil.Call(form, "button4_Click", null, null), dialog =>
         {
             var add = (dlgAddSelection)dialog;
-            Assert.Equal(new object[] { "[All Files]", "Documents" }, add.comboBox2.Items.Cast<object>());
+            Assert.Equal(new object[] { "[All Files]", "Documents", "Pictures" }, add.comboBox2.Items.Cast<object>());
             add.comboBox1.Text = "D:\\";
             add.textBox4.Text = "Work";
             add.comboBox2.Text = "Documents";

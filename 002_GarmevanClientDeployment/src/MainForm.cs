@@ -559,9 +559,11 @@ namespace Garmevan.ClientDeployment
         {
             // Mono's BindingSource forgets a DataMember set before its DataSource (as
             // InitializeComponent sets them) and does not follow the current item, so the lists
-            // are bound directly and the grid binds its columns again.
+            // are bound directly and the grid binds its columns again. Mono draws a cell's text
+            // only where its whole line fits in the row less 4 pixels, so the rows are made as tall.
             selectionFiltersBindingSource.DataSource = currentDeployment.SelectionFilters;
             proxyTypeNamesBindingSource.DataSource = currentDeployment.ProxyTypeNames;
+            gridFilters.RowTemplate.Height = Math.Max(gridFilters.RowTemplate.Height, TextRenderer.MeasureText("X", gridFilters.Font).Height + 4);
             gridFilters.DataSource = null;
             gridFilters.DataSource = selectionFiltersBindingSource;
             lbInitialSelection.Items.Clear();
