@@ -278,7 +278,6 @@ public class WizardTests : IDisposable
         Wizard.CurrentStepIndex = Wizard.WizardSteps.IndexOf(TestUtil.Field<WizardStep>(form, "wpFilters"));
         var drawn = new System.Drawing.Bitmap(grid.Width, grid.Height);
         grid.DrawToBitmap(drawn, new System.Drawing.Rectangle(0, 0, grid.Width, grid.Height));
-
         foreach (int cell in new[] { 0, 1, 2, 3 })
         {
             System.Drawing.Rectangle bounds = grid.GetCellDisplayRectangle(cell % 2, cell / 2, false);
