@@ -159,7 +159,7 @@ public class DownloadTests : IClassFixture<AccountServer>, IDisposable
 
         // Closing runs explorer /select,"<msi>", whose stand-in opens the .msi's folder.
         form.Close();
-        Assert.Equal(output, WizardTests.WaitFor(xdgOpen, 1));
+        Assert.Equal(output, TestUtil.WaitFor(xdgOpen, 1));
     }
 
     [Fact]

@@ -65,4 +65,12 @@ internal static class TestUtil
         Environment.SetEnvironmentVariable("PATH", folder + ":" + Environment.GetEnvironmentVariable("PATH"));
         return log;
     }
+
+    /// <summary>Waits for a fake program's nth run; returns its arguments.</summary>
+    public static string WaitFor(string log, int run)
+    {
+        for (int i = 0; i < 100 && (!File.Exists(log) || File.ReadAllLines(log).Length < run); i++)
+            System.Threading.Thread.Sleep(50);
+        return File.ReadAllLines(log)[run - 1];
+    }
 }

@@ -360,18 +360,10 @@ public class WizardTests : IDisposable
         Assert.True(TestUtil.Field<CheckBox>(form, "chkDisplayLicence").Enabled);
         Assert.Equal("Edit Licence Agreement file...", TestUtil.Field<LinkLabel>(form, "linkLblLicence").Text);
         // The wordpad stand-in hands the licence file to xdg-open.
-        Assert.Equal(licence, WaitFor(xdgOpen, 1));
+        Assert.Equal(licence, TestUtil.WaitFor(xdgOpen, 1));
 
         Wizard.ButtonNext.PerformClick();
         TestUtil.Call(form, "Wizard_HelpButtonClick", null, null);
-        Assert.EndsWith("Help/index.html#StoragePlatform", WaitFor(xdgOpen, 2));
-    }
-
-    /// <summary>Waits for a fake program's nth run; returns its arguments.</summary>
-    internal static string WaitFor(string log, int run)
-    {
-        for (int i = 0; i < 100 && (!File.Exists(log) || File.ReadAllLines(log).Length < run); i++)
-            System.Threading.Thread.Sleep(50);
-        return File.ReadAllLines(log)[run - 1];
+        Assert.EndsWith("Help/index.html#StoragePlatform", TestUtil.WaitFor(xdgOpen, 2));
     }
 }

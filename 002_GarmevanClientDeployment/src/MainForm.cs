@@ -286,6 +286,8 @@ namespace Garmevan.ClientDeployment
             cmbLocale.DataSource= cultures;
             // Mono's ListControl finds SelectedValue through ValueMember only.
             cmbLocale.ValueMember = "Name";
+            // Mono draws a cell's text only where its whole line fits in the row less 4 pixels.
+            gridFilters.RowTemplate.Height = Math.Max(gridFilters.RowTemplate.Height, TextRenderer.MeasureText("X", gridFilters.Font).Height + 4);
             // initialise the global security certificate verification callback function
             ServicePointManager.ServerCertificateValidationCallback += ValidateRemoteCertificate;
             // initialise the global security protocol callback function
@@ -559,11 +561,9 @@ namespace Garmevan.ClientDeployment
         {
             // Mono's BindingSource forgets a DataMember set before its DataSource (as
             // InitializeComponent sets them) and does not follow the current item, so the lists
-            // are bound directly and the grid binds its columns again. Mono draws a cell's text
-            // only where its whole line fits in the row less 4 pixels, so the rows are made as tall.
+            // are bound directly and the grid binds its columns again.
             selectionFiltersBindingSource.DataSource = currentDeployment.SelectionFilters;
             proxyTypeNamesBindingSource.DataSource = currentDeployment.ProxyTypeNames;
-            gridFilters.RowTemplate.Height = Math.Max(gridFilters.RowTemplate.Height, TextRenderer.MeasureText("X", gridFilters.Font).Height + 4);
             gridFilters.DataSource = null;
             gridFilters.DataSource = selectionFiltersBindingSource;
             lbInitialSelection.Items.Clear();
