@@ -16,13 +16,14 @@ public sealed class AccountServer : IDisposable
 {
     public readonly string Root = TestUtil.TempFolder();
     public readonly int Port;
+    public readonly string Cert;
     private readonly Process server;
 
     public AccountServer()
     {
         System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(WizardTests).TypeHandle);
         string script = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "..", "stubs", "AccountServer", "accountserver.py");
-        string cert = Path.Combine(Root, "..", Path.GetFileName(Root) + "-cert.pem");
+        string cert = Cert = Path.Combine(Root, "..", Path.GetFileName(Root) + "-cert.pem");
         var listener = new TcpListener(System.Net.IPAddress.Loopback, 0);
         listener.Start();
         Port = ((System.Net.IPEndPoint)listener.LocalEndpoint).Port;
@@ -31,18 +32,18 @@ public sealed class AccountServer : IDisposable
         {
             UseShellExecute = false
         });
-        for (int i = 0; i < 100 && !Listening(); i++)
+        for (int i = 0; i < 100 && !Listening(Port); i++)
             Thread.Sleep(100);
         TestUtil.Run("cert-sync", "--user \"" + cert + "\"");
     }
 
     public string Address { get { return "127.0.0.1:" + Port; } }
 
-    private bool Listening()
+    internal static bool Listening(int port)
     {
         try
         {
-            using (new TcpClient("127.0.0.1", Port)) return true;
+            using (new TcpClient("127.0.0.1", port)) return true;
         }
         catch (SocketException)
         {
@@ -157,6 +158,41 @@ public class DownloadTests : IClassFixture<AccountServer>, IDisposable
         Assert.True(File.Exists(UpdateToDeploy));
         File.Delete(Path.Combine(server.Root, "java11", "5", "18.4.0", "acme", "ClientUpdate_windows_SE_v18.4.0.zip"));
 
+        // A server that sends the JRE chunked gives no length: the download reports no percentage.
+        var listener = new TcpListener(System.Net.IPAddress.Loopback, 0);
+        listener.Start();
+        int port = ((System.Net.IPEndPoint)listener.LocalEndpoint).Port;
+        listener.Stop();
+        string script = Path.Combine(TestUtil.TempFolder(), "chunked.py");
+        File.WriteAllText(script, string.Join("\n",
+            "import http.server, ssl, sys",
+            "class Handler(http.server.BaseHTTPRequestHandler):",
+            "    protocol_version = 'HTTP/1.1'",
+            "    def do_GET(self):",
+            "        java = 'Java' in self.path",
+            "        self.send_response(200 if java else 302)",
+            "        self.send_header('Location', '/jreupdates/Java/Windows/64/JRE_Windows_64_v9.zip')",
+            "        self.send_header('Transfer-Encoding', 'chunked')",
+            "        self.end_headers()",
+            "        self.wfile.write(b'4\\r\\nJRE!\\r\\n0\\r\\n\\r\\n' if java else b'0\\r\\n\\r\\n')",
+            "server = http.server.HTTPServer(('127.0.0.1', int(sys.argv[1])), Handler)",
+            "context = ssl.SSLContext(ssl.PROTOCOL_TLS_SERVER)",
+            "context.load_cert_chain(sys.argv[2], sys.argv[2][:-4] + '.key')",
+            "server.socket = context.wrap_socket(server.socket, server_side=True)",
+            "server.serve_forever()"));
+        using (Process chunked = Process.Start(new ProcessStartInfo("python3", string.Format("\"{0}\" {1} \"{2}\"", script, port, server.Cert)) { UseShellExecute = false }))
+        {
+            for (int i = 0; i < 100 && !AccountServer.Listening(port); i++)
+                Thread.Sleep(100);
+            var worker = new BackgroundWorker { WorkerReportsProgress = true };
+            var reported = new System.Collections.Generic.List<int>();
+            worker.ProgressChanged += (sender, e) => reported.Add(e.ProgressPercentage);
+            Assert.True((bool)TestUtil.Call(form, "DownloadFile", worker, "127.0.0.1:" + port, downloadType.jreupdates, false, cache));
+            chunked.Kill();
+            Assert.Equal("JRE!", File.ReadAllText(Path.Combine(cache, "Java", "Windows", "64", "JRE_Windows_64_v9.zip")));
+            Assert.Equal(new[] { 0 }, reported);
+        }
+
         // Closing runs explorer /select,"<msi>", whose stand-in opens the .msi's folder.
         form.Close();
         Assert.Equal(output, TestUtil.WaitFor(xdgOpen, 1));
@@ -184,7 +220,18 @@ public class DownloadTests : IClassFixture<AccountServer>, IDisposable
         deployment.IncludeJRE = true;
         deployment.ExtraFiles = new[] { extraFile, extraFolder };
         deployment.CustomClientSettingsAsArray = new[] { "BackupSetName=Servers", "" };
-        Build(work);
+        // With no JRE cached, the one bundled beside the wizard is cached first.
+        string bundled = Path.Combine(Path.GetDirectoryName(typeof(MainForm).Assembly.Location), "Windows_64.jre");
+        File.WriteAllText(bundled, "bundled JRE");
+        try
+        {
+            Build(work);
+        }
+        finally
+        {
+            File.Delete(bundled);
+        }
+        Assert.True(File.Exists(Path.Combine(cache, "Java", "Windows", "64", "Windows_64.jre")));
 
         string msi = Path.Combine(work, "Acme_Backup_BackupClient_18.3.0_X64_ESE_127.0.0.1:" + server.Port + ".msi");
         Assert.True(File.Exists(msi), Progress);

@@ -181,6 +181,9 @@ public class WizardTests : IDisposable
             Wizard.CurrentStepIndex = Wizard.WizardSteps.Count - 1;
             Assert.Contains(" " + edition + " installer", TestUtil.Field<Label>(form, "lblSummary").Text);
         }
+        // ESE comes as x64, in the deployment as on its page.
+        Assert.True(form.CurrentDeployment.OSPlatformX64);
+        Assert.True(TestUtil.Field<RadioButton>(form, "rbPlatformX64").Checked);
     }
 
     [Fact]
@@ -253,6 +256,14 @@ public class WizardTests : IDisposable
         Answering(DialogResult.OK, () => form = Open());
         Assert.Equal(new[] { "*.tmp" }, form.CurrentDeployment.Exclusions);
         Settings.Instance.LastSavedFileName = null;
+
+        // A damaged Deployment.xml is reported, and the wizard starts with a new deployment.
+        form.Dispose();
+        File.WriteAllText(Settings.DefaultDeploymentFileName, "<Deployment><Exclusions>");
+        warning = Answering(DialogResult.OK, () => form = Open("-pv=5", "-b=acme;Acme Backup"));
+        File.Delete(Settings.DefaultDeploymentFileName);
+        Assert.StartsWith("There was a problem loading the file: ", warning);
+        Assert.Empty(form.CurrentDeployment.Exclusions);
     }
 
     [Fact]

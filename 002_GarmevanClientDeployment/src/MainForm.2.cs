@@ -530,9 +530,11 @@ namespace Garmevan.ClientDeployment
                     }
                     else if (File.Exists(Path.Combine(localFolder, jreFileName))) // use local jre bundled in wizard
                     {
+                        MsiBuilder.GetLatestLegacyJre(cacheFolder, jreFileName, ref filePath, ref updatePath);
                         Directory.CreateDirectory(filePath);
                         File.Copy(Path.Combine(localFolder, jreFileName), updatePath);
                         FileInfo fi = new FileInfo(updatePath);
+                        jreCached = true;
                     }
 
                     if (!DownloadFile(worker, cliServerIp, downloadType.jreupdates, jreCached, cacheFolder) && !jreCached)
@@ -690,7 +692,8 @@ namespace Garmevan.ClientDeployment
                                     bytesCopied => {
                                         // Multiplying by 100 before dividing keeps integer
                                         // precision. For example, 512 of 2048 bytes gives 25
-                                        // percent. The result relies on a positive ContentLength.
+                                        // percent. With no ContentLength no percentage is known.
+                                        if (response.ContentLength <= 0) return;
                                         int progress = (int)(bytesCopied * 100 / response.ContentLength);
                                         worker.ReportProgress(progress);
                                     });
@@ -833,7 +836,15 @@ namespace Garmevan.ClientDeployment
                     request.IfModifiedSince = fi.LastWriteTimeUtc;
                 }
                 request.Timeout = 30000; // ms - i.e. 30 sec
-                response = (HttpWebResponse)request.GetResponse();
+                try
+                {
+                    response = (HttpWebResponse)request.GetResponse();
+                }
+                catch (WebException wex) when ((wex.Response as HttpWebResponse)?.StatusCode == HttpStatusCode.NotModified)
+                {
+                    // .NET reports 304 as an error: it is the answer that DownloadFile expects.
+                    response = (HttpWebResponse)wex.Response;
+                }
                 nHopCount++;
             }
             return response;

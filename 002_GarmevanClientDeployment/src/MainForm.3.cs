@@ -716,7 +716,7 @@ namespace Garmevan.ClientDeployment
 
             if (this.rbClientTypeESE.Checked)
             {
-                this.currentDeployment.OSPlatform = Platform.X86;
+                this.currentDeployment.OSPlatform = Platform.X64;
                 this.rbPlatformX64.Checked = true;
             }
 

@@ -214,6 +214,13 @@ namespace Garmevan.ClientDeployment
             {
                 return true;
             }
+            // Otherwise only a chain for this host whose signatures all check out, up to a root
+            // that is not trusted here, may pass.
+            if (policyErrors != SslPolicyErrors.RemoteCertificateChainErrors ||
+                chain.ChainStatus.Any(status => status.Status != X509ChainStatusFlags.UntrustedRoot))
+            {
+                return false;
+            }
 
             try
             {
@@ -240,7 +247,10 @@ namespace Garmevan.ClientDeployment
 
                 if (ByteArrayCompare(key, keyRootAuthority) || ByteArrayCompare(key, keySigningAuth))
                 {
-                    return true;
+                    // The identifier is the SHA-1 of the authority's public key: that authority
+                    // must be in the chain, where it signed the certificates below it.
+                    return chain.ChainElements.Cast<X509ChainElement>().Skip(1).Any(element =>
+                        ByteArrayCompare(key, SHA1.Create().ComputeHash(element.Certificate.GetPublicKey())));
                 }
 
                 return false;
@@ -313,8 +323,11 @@ namespace Garmevan.ClientDeployment
                 }
                 remapDisabledInstallerUIRadioButton();
             }
-            catch 
+            catch (Exception e)
             {
+                MessageBox.Show(Resources.MainForm_LoadFromFile_There_was_a_problem_loading_the_file__ + e.Message,
+                                Resources.Error, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                currentDeployment = new Deployment(true);
             }
             settingsBindingSource.Add(Settings.Instance);
             licFilePF = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetEntryAssembly().Location), "Licence.rtf");
