@@ -102,6 +102,8 @@ public class ConsoleDialogTests
         dialog.InitializeDeliveryState();
         Assert.Equal("a@example.com; b@example.com", TestUtil.Field<Entry>(dialog, "toTxt").Text);
         Assert.Equal("Weekly report", TestUtil.Field<Entry>(dialog, "subjectTxt").Text);
+        // The body is typed in the dialog itself.
+        Assert.Same(dialog, TestUtil.Field<TextView>(dialog, "bodyTxt").Toplevel);
         TestUtil.Field<TextView>(dialog, "bodyTxt").Buffer.Text = "See attached ";
         Assert.True(dialog.ValidInputs());
         var created = (EmailReportDelivery)dialog.GetDeliveryInstruction();

@@ -61,6 +61,7 @@ namespace com.garmevan.console.accountsview
 				cmbGroup.SetActiveIter(iter);
 
 			cmbGroup.Changed += new EventHandler(ComboChanged);
+			ComboChanged(cmbGroup, EventArgs.Empty);
 			cmbGroup.SetSizeRequest(200, 20);
 
             WrapLabel wlbl = new WrapLabel("Note: All licences allocated to this "+ groupType+ " will be moved to the target Collection.");

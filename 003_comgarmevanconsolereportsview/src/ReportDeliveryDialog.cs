@@ -350,7 +350,7 @@ namespace com.garmevan.console.reportsview
             {
                 instr.TargetLocation = targetTxt.Text.Trim();
                 instr.Username = usernameTxt.Text.Trim();
-                instr.Password = passwordTxt.Text.Trim();
+                instr.Password = passwordTxt.Text;
             }
             return instruction;
         }
