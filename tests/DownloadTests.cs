@@ -23,18 +23,25 @@ public sealed class AccountServer : IDisposable
     {
         System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(WizardTests).TypeHandle);
         string script = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "..", "stubs", "AccountServer", "accountserver.py");
-        string cert = Cert = Path.Combine(Root, "..", Path.GetFileName(Root) + "-cert.pem");
-        var listener = new TcpListener(System.Net.IPAddress.Loopback, 0);
-        listener.Start();
-        Port = ((System.Net.IPEndPoint)listener.LocalEndpoint).Port;
-        listener.Stop();
-        server = Process.Start(new ProcessStartInfo("python3", string.Format("\"{0}\" \"{1}\" --port {2} --cert \"{3}\" --samples", script, Root, Port, cert))
+        Cert = Path.Combine(Root, "..", Path.GetFileName(Root) + "-cert.pem");
+        Port = FreePort();
+        server = Process.Start(new ProcessStartInfo("python3", string.Format("\"{0}\" \"{1}\" --port {2} --cert \"{3}\" --samples", script, Root, Port, Cert))
         {
             UseShellExecute = false
         });
         for (int i = 0; i < 100 && !Listening(Port); i++)
             Thread.Sleep(100);
-        TestUtil.Run("cert-sync", "--user \"" + cert + "\"");
+        TestUtil.Run("cert-sync", "--user \"" + Cert + "\"");
+    }
+
+    /// <summary>A loopback port that nothing listens on.</summary>
+    internal static int FreePort()
+    {
+        var listener = new TcpListener(System.Net.IPAddress.Loopback, 0);
+        listener.Start();
+        int port = ((System.Net.IPEndPoint)listener.LocalEndpoint).Port;
+        listener.Stop();
+        return port;
     }
 
     public string Address { get { return "127.0.0.1:" + Port; } }
@@ -159,10 +166,7 @@ public class DownloadTests : IClassFixture<AccountServer>, IDisposable
         File.Delete(Path.Combine(server.Root, "java11", "5", "18.4.0", "acme", "ClientUpdate_windows_SE_v18.4.0.zip"));
 
         // A server that sends the JRE chunked gives no length: the download reports no percentage.
-        var listener = new TcpListener(System.Net.IPAddress.Loopback, 0);
-        listener.Start();
-        int port = ((System.Net.IPEndPoint)listener.LocalEndpoint).Port;
-        listener.Stop();
+        int port = AccountServer.FreePort();
         string script = Path.Combine(TestUtil.TempFolder(), "chunked.py");
         File.WriteAllText(script, string.Join("\n",
             "import http.server, ssl, sys",
@@ -187,8 +191,14 @@ public class DownloadTests : IClassFixture<AccountServer>, IDisposable
             var worker = new BackgroundWorker { WorkerReportsProgress = true };
             var reported = new System.Collections.Generic.List<int>();
             worker.ProgressChanged += (sender, e) => reported.Add(e.ProgressPercentage);
-            Assert.True((bool)TestUtil.Call(form, "DownloadFile", worker, "127.0.0.1:" + port, downloadType.jreupdates, false, cache));
-            chunked.Kill();
+            try
+            {
+                Assert.True((bool)TestUtil.Call(form, "DownloadFile", worker, "127.0.0.1:" + port, downloadType.jreupdates, false, cache));
+            }
+            finally
+            {
+                chunked.Kill();
+            }
             Assert.Equal("JRE!", File.ReadAllText(Path.Combine(cache, "Java", "Windows", "64", "JRE_Windows_64_v9.zip")));
             Assert.Equal(new[] { 0 }, reported);
         }
@@ -265,12 +275,8 @@ public class DownloadTests : IClassFixture<AccountServer>, IDisposable
         Assert.Throws<Exception>(() => Download());
         Assert.Empty(Directory.GetDirectories(cache));
 
-        var closed = new TcpListener(System.Net.IPAddress.Loopback, 0);
-        closed.Start();
-        int port = ((System.Net.IPEndPoint)closed.LocalEndpoint).Port;
-        closed.Stop();
         form.Dispose();
-        form = WizardTests.Open("-pv=5", "-epv=6", "-b=acme;Acme Backup", "-e=SE", "-ns=127.0.0.1:" + port);
+        form = WizardTests.Open("-pv=5", "-epv=6", "-b=acme;Acme Backup", "-e=SE", "-ns=127.0.0.1:" + AccountServer.FreePort());
         Assert.StartsWith("Could not check for Client Updates updates", Assert.Throws<Exception>(() => Download()).Message);
 
         // A cached x86 ESE update older than 18.2 is refused once the user continues with it.
