@@ -179,7 +179,7 @@ namespace Garmevan.ClientDeployment
             return Path.GetDirectoryName(Assembly.GetEntryAssembly().Location);
         }
 
-        private void linkLabel1_Click(object sender, EventArgs e)
+        private void linkLoadSettings_Click(object sender, EventArgs e)
         {
             // Set default directory in load dialog
             string folder = Path.GetDirectoryName(Settings.Instance.LastSavedFileName);
@@ -201,7 +201,7 @@ namespace Garmevan.ClientDeployment
             }
         }
 
-        private void linkLabel2_Click(object sender, EventArgs e)
+        private void lblSaveSettings_Click(object sender, EventArgs e)
         {
             DialogResult dr = ShowFileSaveDialog();
         }
@@ -324,7 +324,7 @@ namespace Garmevan.ClientDeployment
         #endregion
 
         #region Build & Download Thread
-        private void bt_DoWork(object sender, DoWorkEventArgs e)
+        private void buildThread_DoWork(object sender, DoWorkEventArgs e)
         {
             var worker = sender as BackgroundWorker;
 
@@ -343,7 +343,7 @@ namespace Garmevan.ClientDeployment
                                         updateToDeploy);
         }
 
-        private void bw_DoWork(object sender, DoWorkEventArgs e)
+        private void downloadThread_DoWork(object sender, DoWorkEventArgs e)
         {
             var worker = sender as BackgroundWorker;
 
@@ -357,7 +357,7 @@ namespace Garmevan.ClientDeployment
             DownloadUpdates(worker);
         }
 
-        private void bw_ProgressChanged(object sender, ProgressChangedEventArgs e)
+        private void downloadThread_ProgressChanged(object sender, ProgressChangedEventArgs e)
         {
             pBar.Value = e.ProgressPercentage;
         }
@@ -367,7 +367,7 @@ namespace Garmevan.ClientDeployment
         /// error or build failure restores every control that Wizard_FinishButtonClick disabled.
         /// Messages about an upgrade leave out the retry hint.
         /// </summary>
-        private void bw_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        private void downloadThread_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             bool Failed = false;
             if (e.Cancelled)
@@ -430,10 +430,10 @@ namespace Garmevan.ClientDeployment
             cbOpenFolder.Visible = false;
             Application.DoEvents();
 
-            if (!bw.IsBusy)
+            if (!downloadThread.IsBusy)
             {
                 pBar.Visible = true;
-                bw.RunWorkerAsync();
+                downloadThread.RunWorkerAsync();
             }
         }
         #endregion
@@ -443,7 +443,7 @@ namespace Garmevan.ClientDeployment
         /// <summary>
         /// Runs on the background worker. It fetches the client update, then, for ESE, the brand
         /// update that matches it, then the JRE when one is included. Any failure with no cached
-        /// fallback throws, and bw_RunWorkerCompleted reports it. The command-line server overrides
+        /// fallback throws, and downloadThread_RunWorkerCompleted reports it. The command-line server overrides
         /// the deployment's name server.
         /// </summary>
         private void DownloadUpdates(BackgroundWorker worker)
@@ -946,7 +946,7 @@ namespace Garmevan.ClientDeployment
         /// Controls are re-enabled in every case, so the user can retry or go back after a failed
         /// build.
         /// </summary>
-        private void bt_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        private void buildThread_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             if (!e.Cancelled)
             {

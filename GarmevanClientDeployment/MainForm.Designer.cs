@@ -10,11 +10,11 @@ namespace Garmevan.ClientDeployment {
             this.chkFSB = new System.Windows.Forms.CheckBox();
             this.labelCustomSettings = new System.Windows.Forms.Label();
             this.txtCustomSettings = new System.Windows.Forms.TextBox();
-            this.label11 = new System.Windows.Forms.Label();
-            this.label20 = new System.Windows.Forms.Label();
-            this.button3 = new System.Windows.Forms.Button();
-            this.textBox2 = new System.Windows.Forms.TextBox();
-            this.button2 = new System.Windows.Forms.Button();
+            this.lblPropertyOverrides = new System.Windows.Forms.Label();
+            this.lblExtraFiles = new System.Windows.Forms.Label();
+            this.btnAddFiles = new System.Windows.Forms.Button();
+            this.txtPropertyOverrides = new System.Windows.Forms.TextBox();
+            this.btnAddFolder = new System.Windows.Forms.Button();
             this.txtExtraFiles = new System.Windows.Forms.TextBox();
             this.labelWarning = new System.Windows.Forms.Label();
             this.labelWarningTxt = new System.Windows.Forms.Label();
@@ -27,17 +27,17 @@ namespace Garmevan.ClientDeployment {
             this.rbBackupOperator = new System.Windows.Forms.RadioButton();
             this.labelTypeNote = new System.Windows.Forms.Label();
             this.cbShowAdvancedOptions = new System.Windows.Forms.CheckBox();
-            this.linkLabel2 = new System.Windows.Forms.LinkLabel();
-            this.linkLabel1 = new System.Windows.Forms.LinkLabel();
-            this.label1 = new System.Windows.Forms.Label();
+            this.linkResetToDefaults = new System.Windows.Forms.LinkLabel();
+            this.linkLoadSettings = new System.Windows.Forms.LinkLabel();
+            this.lblSelectLicence = new System.Windows.Forms.Label();
             this.lblBrandType = new System.Windows.Forms.Label();
             this.cmbBrandType = new System.Windows.Forms.ComboBox();
-            this.label17 = new System.Windows.Forms.Label();
-            this.panel2 = new System.Windows.Forms.Panel();
+            this.lblPlatform = new System.Windows.Forms.Label();
+            this.pnlPlatform = new System.Windows.Forms.Panel();
             this.rbPlatformX64 = new System.Windows.Forms.RadioButton();
             this.rbPlatformX86 = new System.Windows.Forms.RadioButton();
             this.wpStoragePlatform = new WizardBase.IntermediateStep();
-            this.flowLayoutPanel1 = new System.Windows.Forms.FlowLayoutPanel();
+            this.flowStoragePlatform = new System.Windows.Forms.FlowLayoutPanel();
             this.pnlStoragePlatform = new System.Windows.Forms.Panel();
             this.lblNameServer = new System.Windows.Forms.Label();
             this.edtNameServer = new System.Windows.Forms.TextBox();
@@ -49,7 +49,7 @@ namespace Garmevan.ClientDeployment {
             this.cmbAccountNameDefault = new System.Windows.Forms.ComboBox();
             this.lblAccountNameDefault = new System.Windows.Forms.Label();
             this.pnlProxySettings = new System.Windows.Forms.Panel();
-            this.panel3 = new System.Windows.Forms.Panel();
+            this.pnlProxySeparator = new System.Windows.Forms.Panel();
             this.txtProxyPort = new System.Windows.Forms.TextBox();
             this.lblProxyType = new System.Windows.Forms.Label();
             this.lblProxyPort = new System.Windows.Forms.Label();
@@ -58,57 +58,57 @@ namespace Garmevan.ClientDeployment {
             this.cmbProxyType = new System.Windows.Forms.ComboBox();
             this.proxyTypeNamesBindingSource = new System.Windows.Forms.BindingSource(this.components);
             this.wpScheduling = new WizardBase.IntermediateStep();
-            this.label14 = new System.Windows.Forms.Label();
-            this.radioButton3 = new System.Windows.Forms.RadioButton();
+            this.lblSkippedBackups = new System.Windows.Forms.Label();
+            this.rbDontWarn = new System.Windows.Forms.RadioButton();
             this.cmbAutoBackupTime = new System.Windows.Forms.DateTimePicker();
-            this.radioButton2 = new System.Windows.Forms.RadioButton();
-            this.radioButton1 = new System.Windows.Forms.RadioButton();
-            this.checkBox2 = new System.Windows.Forms.CheckBox();
+            this.rbWarnImmediately = new System.Windows.Forms.RadioButton();
+            this.rbWarnAfter4Days = new System.Windows.Forms.RadioButton();
+            this.cbAutoBackup = new System.Windows.Forms.CheckBox();
             this.wpFilters = new WizardBase.IntermediateStep();
-            this.button6 = new System.Windows.Forms.Button();
-            this.button5 = new System.Windows.Forms.Button();
+            this.btnEditSelection = new System.Windows.Forms.Button();
+            this.btnRemoveSelection = new System.Windows.Forms.Button();
             this.lbInitialSelection = new System.Windows.Forms.ListBox();
             this.mnuInitSelection = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.addToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.toolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
+            this.removeToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.editToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.button4 = new System.Windows.Forms.Button();
-            this.checkBox5 = new System.Windows.Forms.CheckBox();
+            this.btnAddSelection = new System.Windows.Forms.Button();
+            this.cbInitialSelection = new System.Windows.Forms.CheckBox();
             this.btnFilterRemove = new System.Windows.Forms.Button();
             this.btnFilterAdd = new System.Windows.Forms.Button();
             this.gridFilters = new System.Windows.Forms.DataGridView();
             this.descriptionDataGridViewTextBoxColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.maskDataGridViewTextBoxColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.selectionFiltersBindingSource = new System.Windows.Forms.BindingSource(this.components);
-            this.label18 = new System.Windows.Forms.Label();
+            this.lblFilters = new System.Windows.Forms.Label();
             this.wpExclusions = new WizardBase.IntermediateStep();
-            this.checkBox12 = new System.Windows.Forms.CheckBox();
-            this.checkBox11 = new System.Windows.Forms.CheckBox();
+            this.cbExclusionCutOffDate = new System.Windows.Forms.CheckBox();
+            this.cbExclusions = new System.Windows.Forms.CheckBox();
             this.txtExlusions = new System.Windows.Forms.TextBox();
             this.dtExclusionCutOffDate = new System.Windows.Forms.DateTimePicker();
             this.wpRestrictions = new WizardBase.IntermediateStep();
-            this.checkBox10 = new System.Windows.Forms.CheckBox();
-            this.label15 = new System.Windows.Forms.Label();
-            this.label8 = new System.Windows.Forms.Label();
-            this.checkBox9 = new System.Windows.Forms.CheckBox();
-            this.numericUpDown1 = new System.Windows.Forms.NumericUpDown();
-            this.checkBox3 = new System.Windows.Forms.CheckBox();
-            this.label9 = new System.Windows.Forms.Label();
-            this.checkBox6 = new System.Windows.Forms.CheckBox();
-            this.checkBox7 = new System.Windows.Forms.CheckBox();
-            this.checkBox8 = new System.Windows.Forms.CheckBox();
+            this.cbRestrictPasswordChange = new System.Windows.Forms.CheckBox();
+            this.lblAllowUser = new System.Windows.Forms.Label();
+            this.lblMaxSnoozeCount = new System.Windows.Forms.Label();
+            this.cbRestrictProgramOptionsChange = new System.Windows.Forms.CheckBox();
+            this.numMaxSnoozeCount = new System.Windows.Forms.NumericUpDown();
+            this.cbRestrictAccountSettingsChange = new System.Windows.Forms.CheckBox();
+            this.lblSnoozeTimes = new System.Windows.Forms.Label();
+            this.cbRestrictSelectionChange = new System.Windows.Forms.CheckBox();
+            this.cbRestrictScheduleChange = new System.Windows.Forms.CheckBox();
+            this.cbRestrictBackupCancel = new System.Windows.Forms.CheckBox();
             this.wpInstaller = new WizardBase.IntermediateStep();
             this.cmbClientLocale = new System.Windows.Forms.ComboBox();
             this.cmbLocale = new System.Windows.Forms.ComboBox();
             this.chkDisplayLicence = new System.Windows.Forms.CheckBox();
             this.linkLblLicence = new System.Windows.Forms.LinkLabel();
-            this.label4 = new System.Windows.Forms.Label();
-            this.label2 = new System.Windows.Forms.Label();
-            this.label16 = new System.Windows.Forms.Label();
-            this.panel1 = new System.Windows.Forms.Panel();
-            this.radioButton7 = new System.Windows.Forms.RadioButton();
-            this.radioButton5 = new System.Windows.Forms.RadioButton();
-            this.radioButton4 = new System.Windows.Forms.RadioButton();
+            this.lblClientLocale = new System.Windows.Forms.Label();
+            this.lblLocale = new System.Windows.Forms.Label();
+            this.lblInstallerUI = new System.Windows.Forms.Label();
+            this.pnlInstallerUI = new System.Windows.Forms.Panel();
+            this.rbInstallerUINone = new System.Windows.Forms.RadioButton();
+            this.rbInstallerUIFolderOnly = new System.Windows.Forms.RadioButton();
+            this.rbInstallerUIMinimal = new System.Windows.Forms.RadioButton();
             this.wpOptimisation = new WizardBase.IntermediateStep();
             this.lblBackupType = new System.Windows.Forms.Label();
             this.panelBUType = new System.Windows.Forms.Panel();
@@ -135,9 +135,9 @@ namespace Garmevan.ClientDeployment {
             this.lblPTLeft = new System.Windows.Forms.Label();
             this.lblPTRight = new System.Windows.Forms.Label();
             this.wpCustomFields = new WizardBase.IntermediateStep();
-            this.label19 = new System.Windows.Forms.Label();
+            this.lblCustomFields = new System.Windows.Forms.Label();
             this.txtCustomFields = new System.Windows.Forms.TextBox();
-            this.checkBox4 = new System.Windows.Forms.CheckBox();
+            this.cbCustomFields = new System.Windows.Forms.CheckBox();
 
             this.wpFinish = new WizardBase.IntermediateStep();
             this.cbGetLatestClientUpdates = new System.Windows.Forms.CheckBox();
@@ -146,21 +146,21 @@ namespace Garmevan.ClientDeployment {
             this.lblSummary = new System.Windows.Forms.Label();
             this.cbOpenFolder = new System.Windows.Forms.CheckBox();
             this.lblSaveSettings = new System.Windows.Forms.LinkLabel();
-            this.button1 = new System.Windows.Forms.Button();
+            this.btnBrowseOutputFolder = new System.Windows.Forms.Button();
             this.tbOutputFolder = new System.Windows.Forms.TextBox();
-            this.label10 = new System.Windows.Forms.Label();
+            this.lblOutputFolder = new System.Windows.Forms.Label();
             this.lblNoJRE64Found = new System.Windows.Forms.Label();
             this.rbPlatformIA64 = new System.Windows.Forms.RadioButton();
-            this.radioButton6 = new System.Windows.Forms.RadioButton();
+            this.rbInstallerUIFeaturesAndFolder = new System.Windows.Forms.RadioButton();
             this.wpMiscellaneous = new WizardBase.IntermediateStep();
             this.label23 = new System.Windows.Forms.Label();
-            this.label22 = new System.Windows.Forms.Label();
-            this.label21 = new System.Windows.Forms.Label();
-            this.label3 = new System.Windows.Forms.Label();
-            this.checkBox13 = new System.Windows.Forms.CheckBox();
-            this.checkBox14 = new System.Windows.Forms.CheckBox();
+            this.lblCRLChecking = new System.Windows.Forms.Label();
+            this.lblUseDialup = new System.Windows.Forms.Label();
+            this.lblIncludeJRE = new System.Windows.Forms.Label();
+            this.cbConfirmPassword = new System.Windows.Forms.CheckBox();
+            this.cbCRLChecking = new System.Windows.Forms.CheckBox();
             this.cbIncludeJRE = new System.Windows.Forms.CheckBox();
-            this.checkBox15 = new System.Windows.Forms.CheckBox();
+            this.cbUseDialup = new System.Windows.Forms.CheckBox();
             this.dlgOutputFolder = new System.Windows.Forms.FolderBrowserDialog();
             this.dlgFileSave = new System.Windows.Forms.SaveFileDialog();
             this.dlgAddFolder = new System.Windows.Forms.FolderBrowserDialog();
@@ -173,9 +173,9 @@ namespace Garmevan.ClientDeployment {
             ((System.ComponentModel.ISupportInitialize)(this.settingsBindingSource)).BeginInit();
             this.wpWelcome.SuspendLayout();
             this.panelTypes.SuspendLayout();
-            this.panel2.SuspendLayout();
+            this.pnlPlatform.SuspendLayout();
             this.wpStoragePlatform.SuspendLayout();
-            this.flowLayoutPanel1.SuspendLayout();
+            this.flowStoragePlatform.SuspendLayout();
             this.pnlStoragePlatform.SuspendLayout();
             this.pnlAccountCreateOptions.SuspendLayout();
             this.pnlProxySettings.SuspendLayout();
@@ -187,9 +187,9 @@ namespace Garmevan.ClientDeployment {
             ((System.ComponentModel.ISupportInitialize)(this.selectionFiltersBindingSource)).BeginInit();
             this.wpExclusions.SuspendLayout();
             this.wpRestrictions.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.numericUpDown1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numMaxSnoozeCount)).BeginInit();
             this.wpInstaller.SuspendLayout();
-            this.panel1.SuspendLayout();
+            this.pnlInstallerUI.SuspendLayout();
             this.wpOptimisation.SuspendLayout();
             this.panelBUType.SuspendLayout();
             this.panelMinimise.SuspendLayout();
@@ -249,11 +249,11 @@ namespace Garmevan.ClientDeployment {
             this.wpAdditionalFiles.Controls.Add(this.chkFSB);
             this.wpAdditionalFiles.Controls.Add(this.labelCustomSettings);
             this.wpAdditionalFiles.Controls.Add(this.txtCustomSettings);
-            this.wpAdditionalFiles.Controls.Add(this.label11);
-            this.wpAdditionalFiles.Controls.Add(this.label20);
-            this.wpAdditionalFiles.Controls.Add(this.button3);
-            this.wpAdditionalFiles.Controls.Add(this.textBox2);
-            this.wpAdditionalFiles.Controls.Add(this.button2);
+            this.wpAdditionalFiles.Controls.Add(this.lblPropertyOverrides);
+            this.wpAdditionalFiles.Controls.Add(this.lblExtraFiles);
+            this.wpAdditionalFiles.Controls.Add(this.btnAddFiles);
+            this.wpAdditionalFiles.Controls.Add(this.txtPropertyOverrides);
+            this.wpAdditionalFiles.Controls.Add(this.btnAddFolder);
             this.wpAdditionalFiles.Controls.Add(this.txtExtraFiles);
             this.wpAdditionalFiles.Controls.Add(this.labelWarning);
             this.wpAdditionalFiles.Controls.Add(this.labelWarningTxt);
@@ -308,55 +308,55 @@ namespace Garmevan.ClientDeployment {
             this.txtCustomSettings.TabIndex = 1;
             this.txtCustomSettings.WordWrap = false;
             // 
-            // label11
+            // lblPropertyOverrides
             // 
-            this.label11.AutoSize = true;
-            this.label11.Location = new System.Drawing.Point(142, 180);
-            this.label11.Name = "label11";
-            this.label11.Size = new System.Drawing.Size(227, 13);
-            this.label11.TabIndex = 8;
-            this.label11.Text = "Custom MSI (installer) properties (name=value):";
+            this.lblPropertyOverrides.AutoSize = true;
+            this.lblPropertyOverrides.Location = new System.Drawing.Point(142, 180);
+            this.lblPropertyOverrides.Name = "lblPropertyOverrides";
+            this.lblPropertyOverrides.Size = new System.Drawing.Size(227, 13);
+            this.lblPropertyOverrides.TabIndex = 8;
+            this.lblPropertyOverrides.Text = "Custom MSI (installer) properties (name=value):";
             // 
-            // label20
+            // lblExtraFiles
             // 
-            this.label20.AutoSize = true;
-            this.label20.Location = new System.Drawing.Point(142, 280);
-            this.label20.Name = "label20";
-            this.label20.Size = new System.Drawing.Size(314, 13);
-            this.label20.TabIndex = 8;
-            this.label20.Text = "Add these files and folders to the Backup Client installation folder:";
+            this.lblExtraFiles.AutoSize = true;
+            this.lblExtraFiles.Location = new System.Drawing.Point(142, 280);
+            this.lblExtraFiles.Name = "lblExtraFiles";
+            this.lblExtraFiles.Size = new System.Drawing.Size(314, 13);
+            this.lblExtraFiles.TabIndex = 8;
+            this.lblExtraFiles.Text = "Add these files and folders to the Backup Client installation folder:";
             // 
-            // button3
+            // btnAddFiles
             // 
-            this.button3.Location = new System.Drawing.Point(435, 320);
-            this.button3.Name = "button3";
-            this.button3.Size = new System.Drawing.Size(93, 23);
-            this.button3.TabIndex = 3;
-            this.button3.Text = "Add Files...";
-            this.button3.UseVisualStyleBackColor = true;
-            this.button3.Click += new System.EventHandler(this.button3_Click);
+            this.btnAddFiles.Location = new System.Drawing.Point(435, 320);
+            this.btnAddFiles.Name = "btnAddFiles";
+            this.btnAddFiles.Size = new System.Drawing.Size(93, 23);
+            this.btnAddFiles.TabIndex = 3;
+            this.btnAddFiles.Text = "Add Files...";
+            this.btnAddFiles.UseVisualStyleBackColor = true;
+            this.btnAddFiles.Click += new System.EventHandler(this.btnAddFiles_Click);
             // 
-            // textBox2
+            // txtPropertyOverrides
             // 
-            this.textBox2.AcceptsReturn = true;
-            this.textBox2.DataBindings.Add(new System.Windows.Forms.Binding("Lines", this.deploymentBindingSource, "PropertyOverridesAsArray", true));
-            this.textBox2.Location = new System.Drawing.Point(158, 200);
-            this.textBox2.Multiline = true;
-            this.textBox2.Name = "textBox2";
-            this.textBox2.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
-            this.textBox2.Size = new System.Drawing.Size(271, 70);
-            this.textBox2.TabIndex = 1;
-            this.textBox2.WordWrap = false;
+            this.txtPropertyOverrides.AcceptsReturn = true;
+            this.txtPropertyOverrides.DataBindings.Add(new System.Windows.Forms.Binding("Lines", this.deploymentBindingSource, "PropertyOverridesAsArray", true));
+            this.txtPropertyOverrides.Location = new System.Drawing.Point(158, 200);
+            this.txtPropertyOverrides.Multiline = true;
+            this.txtPropertyOverrides.Name = "txtPropertyOverrides";
+            this.txtPropertyOverrides.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
+            this.txtPropertyOverrides.Size = new System.Drawing.Size(271, 70);
+            this.txtPropertyOverrides.TabIndex = 1;
+            this.txtPropertyOverrides.WordWrap = false;
             // 
-            // button2
+            // btnAddFolder
             // 
-            this.button2.Location = new System.Drawing.Point(435, 295);
-            this.button2.Name = "button2";
-            this.button2.Size = new System.Drawing.Size(93, 23);
-            this.button2.TabIndex = 2;
-            this.button2.Text = "Add Folder...";
-            this.button2.UseVisualStyleBackColor = true;
-            this.button2.Click += new System.EventHandler(this.button2_Click);
+            this.btnAddFolder.Location = new System.Drawing.Point(435, 295);
+            this.btnAddFolder.Name = "btnAddFolder";
+            this.btnAddFolder.Size = new System.Drawing.Size(93, 23);
+            this.btnAddFolder.TabIndex = 2;
+            this.btnAddFolder.Text = "Add Folder...";
+            this.btnAddFolder.UseVisualStyleBackColor = true;
+            this.btnAddFolder.Click += new System.EventHandler(this.btnAddFolder_Click);
             // 
             // txtExtraFiles
             // 
@@ -402,13 +402,13 @@ namespace Garmevan.ClientDeployment {
             this.wpWelcome.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
             this.wpWelcome.Controls.Add(this.panelTypes);
             this.wpWelcome.Controls.Add(this.cbShowAdvancedOptions);
-            this.wpWelcome.Controls.Add(this.linkLabel2);
-            this.wpWelcome.Controls.Add(this.linkLabel1);
-            this.wpWelcome.Controls.Add(this.label1);
+            this.wpWelcome.Controls.Add(this.linkResetToDefaults);
+            this.wpWelcome.Controls.Add(this.linkLoadSettings);
+            this.wpWelcome.Controls.Add(this.lblSelectLicence);
             this.wpWelcome.Controls.Add(this.lblBrandType);
             this.wpWelcome.Controls.Add(this.cmbBrandType);
-            this.wpWelcome.Controls.Add(this.label17);
-            this.wpWelcome.Controls.Add(this.panel2);
+            this.wpWelcome.Controls.Add(this.lblPlatform);
+            this.wpWelcome.Controls.Add(this.pnlPlatform);
             this.wpWelcome.LeftPanelBackColor = System.Drawing.SystemColors.Desktop;
             this.wpWelcome.LeftPanelImage = global::Garmevan.ClientDeployment.Properties.Resources.wizpanel;
             this.wpWelcome.Name = "wpWelcome";
@@ -507,37 +507,37 @@ namespace Garmevan.ClientDeployment {
             this.cbShowAdvancedOptions.UseVisualStyleBackColor = true;
             this.cbShowAdvancedOptions.CheckedChanged += new System.EventHandler(this.advancedOptionsOrClientType_Change);
             // 
-            // linkLabel2
+            // linkResetToDefaults
             // 
-            this.linkLabel2.AutoSize = true;
-            this.linkLabel2.Location = new System.Drawing.Point(142, 310);
-            this.linkLabel2.Name = "linkLabel2";
-            this.linkLabel2.Size = new System.Drawing.Size(89, 13);
-            this.linkLabel2.TabIndex = 4;
-            this.linkLabel2.TabStop = true;
-            this.linkLabel2.Text = "Reset to Defaults";
-            this.linkLabel2.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.linkLabel2_LinkClicked_1);
+            this.linkResetToDefaults.AutoSize = true;
+            this.linkResetToDefaults.Location = new System.Drawing.Point(142, 310);
+            this.linkResetToDefaults.Name = "linkResetToDefaults";
+            this.linkResetToDefaults.Size = new System.Drawing.Size(89, 13);
+            this.linkResetToDefaults.TabIndex = 4;
+            this.linkResetToDefaults.TabStop = true;
+            this.linkResetToDefaults.Text = "Reset to Defaults";
+            this.linkResetToDefaults.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.linkResetToDefaults_LinkClicked);
             // 
-            // linkLabel1
+            // linkLoadSettings
             // 
-            this.linkLabel1.AutoSize = true;
-            this.linkLabel1.Location = new System.Drawing.Point(142, 328);
-            this.linkLabel1.Name = "linkLabel1";
-            this.linkLabel1.Size = new System.Drawing.Size(127, 13);
-            this.linkLabel1.TabIndex = 4;
-            this.linkLabel1.TabStop = true;
-            this.linkLabel1.Text = "Load settings from a file...";
-            this.linkLabel1.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.linkLabel1_LinkClicked);
-            this.linkLabel1.Click += new System.EventHandler(this.linkLabel1_Click);
+            this.linkLoadSettings.AutoSize = true;
+            this.linkLoadSettings.Location = new System.Drawing.Point(142, 328);
+            this.linkLoadSettings.Name = "linkLoadSettings";
+            this.linkLoadSettings.Size = new System.Drawing.Size(127, 13);
+            this.linkLoadSettings.TabIndex = 4;
+            this.linkLoadSettings.TabStop = true;
+            this.linkLoadSettings.Text = "Load settings from a file...";
+            this.linkLoadSettings.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.linkLoadSettings_LinkClicked);
+            this.linkLoadSettings.Click += new System.EventHandler(this.linkLoadSettings_Click);
             // 
-            // label1
+            // lblSelectLicence
             // 
-            this.label1.AutoSize = true;
-            this.label1.Location = new System.Drawing.Point(142, 68);
-            this.label1.Name = "label1";
-            this.label1.Size = new System.Drawing.Size(375, 13);
-            this.label1.TabIndex = 0;
-            this.label1.Text = "Select one of the licences below to create the relevant Backup Client installer:";
+            this.lblSelectLicence.AutoSize = true;
+            this.lblSelectLicence.Location = new System.Drawing.Point(142, 68);
+            this.lblSelectLicence.Name = "lblSelectLicence";
+            this.lblSelectLicence.Size = new System.Drawing.Size(375, 13);
+            this.lblSelectLicence.TabIndex = 0;
+            this.lblSelectLicence.Text = "Select one of the licences below to create the relevant Backup Client installer:";
             // 
             // lblBrandType
             // 
@@ -557,23 +557,23 @@ namespace Garmevan.ClientDeployment {
             this.cmbBrandType.TabIndex = 0;
             this.cmbBrandType.SelectedIndexChanged += new System.EventHandler(this.cmbBrandType_SelectedIndexChanged);
             // 
-            // label17
+            // lblPlatform
             // 
-            this.label17.AutoSize = true;
-            this.label17.Location = new System.Drawing.Point(142, 177);
-            this.label17.Name = "label17";
-            this.label17.Size = new System.Drawing.Size(152, 13);
-            this.label17.TabIndex = 6;
-            this.label17.Text = "Specify the target architecture:";
+            this.lblPlatform.AutoSize = true;
+            this.lblPlatform.Location = new System.Drawing.Point(142, 177);
+            this.lblPlatform.Name = "lblPlatform";
+            this.lblPlatform.Size = new System.Drawing.Size(152, 13);
+            this.lblPlatform.TabIndex = 6;
+            this.lblPlatform.Text = "Specify the target architecture:";
             // 
-            // panel2
+            // pnlPlatform
             // 
-            this.panel2.Controls.Add(this.rbPlatformX64);
-            this.panel2.Controls.Add(this.rbPlatformX86);
-            this.panel2.Location = new System.Drawing.Point(142, 191);
-            this.panel2.Name = "panel2";
-            this.panel2.Size = new System.Drawing.Size(338, 43);
-            this.panel2.TabIndex = 7;
+            this.pnlPlatform.Controls.Add(this.rbPlatformX64);
+            this.pnlPlatform.Controls.Add(this.rbPlatformX86);
+            this.pnlPlatform.Location = new System.Drawing.Point(142, 191);
+            this.pnlPlatform.Name = "pnlPlatform";
+            this.pnlPlatform.Size = new System.Drawing.Size(338, 43);
+            this.pnlPlatform.TabIndex = 7;
             // 
             // rbPlatformX64
             // 
@@ -602,7 +602,7 @@ namespace Garmevan.ClientDeployment {
             // 
             // wpStoragePlatform
             // 
-            this.wpStoragePlatform.Controls.Add(this.flowLayoutPanel1);
+            this.wpStoragePlatform.Controls.Add(this.flowStoragePlatform);
             this.wpStoragePlatform.LeftPanelBackColor = System.Drawing.SystemColors.Desktop;
             this.wpStoragePlatform.Name = "wpStoragePlatform";
             this.wpStoragePlatform.Subtitle = "Enter the details required by the Backup Client to connect to the Storage Platfo" +
@@ -611,17 +611,17 @@ namespace Garmevan.ClientDeployment {
             this.wpStoragePlatform.Title = "Backup Account & Connection Details";
             this.wpStoragePlatform.TitleFont = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold);
             // 
-            // flowLayoutPanel1
+            // flowStoragePlatform
             // 
-            this.flowLayoutPanel1.Controls.Add(this.pnlStoragePlatform);
-            this.flowLayoutPanel1.Controls.Add(this.cbAllowAccountCreation);
-            this.flowLayoutPanel1.Controls.Add(this.pnlAccountCreateOptions);
-            this.flowLayoutPanel1.Controls.Add(this.pnlProxySettings);
-            this.flowLayoutPanel1.Location = new System.Drawing.Point(142, 66);
-            this.flowLayoutPanel1.Margin = new System.Windows.Forms.Padding(0, 3, 3, 3);
-            this.flowLayoutPanel1.Name = "flowLayoutPanel1";
-            this.flowLayoutPanel1.Size = new System.Drawing.Size(350, 280);
-            this.flowLayoutPanel1.TabIndex = 7;
+            this.flowStoragePlatform.Controls.Add(this.pnlStoragePlatform);
+            this.flowStoragePlatform.Controls.Add(this.cbAllowAccountCreation);
+            this.flowStoragePlatform.Controls.Add(this.pnlAccountCreateOptions);
+            this.flowStoragePlatform.Controls.Add(this.pnlProxySettings);
+            this.flowStoragePlatform.Location = new System.Drawing.Point(142, 66);
+            this.flowStoragePlatform.Margin = new System.Windows.Forms.Padding(0, 3, 3, 3);
+            this.flowStoragePlatform.Name = "flowStoragePlatform";
+            this.flowStoragePlatform.Size = new System.Drawing.Size(350, 280);
+            this.flowStoragePlatform.TabIndex = 7;
             // 
             // pnlStoragePlatform
             // 
@@ -630,7 +630,7 @@ namespace Garmevan.ClientDeployment {
             this.pnlStoragePlatform.Controls.Add(this.edtNameServer);
             this.pnlStoragePlatform.Controls.Add(this.edtGroupName);
             this.pnlStoragePlatform.Controls.Add(this.lblGroupName);
-            this.flowLayoutPanel1.SetFlowBreak(this.pnlStoragePlatform, true);
+            this.flowStoragePlatform.SetFlowBreak(this.pnlStoragePlatform, true);
             this.pnlStoragePlatform.Location = new System.Drawing.Point(3, 3);
             this.pnlStoragePlatform.Name = "pnlStoragePlatform";
             this.pnlStoragePlatform.Size = new System.Drawing.Size(281, 78);
@@ -676,7 +676,7 @@ namespace Garmevan.ClientDeployment {
             // 
             this.cbAllowAccountCreation.AutoSize = true;
             this.cbAllowAccountCreation.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.deploymentBindingSource, "AllowAccountCreation", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
-            this.flowLayoutPanel1.SetFlowBreak(this.cbAllowAccountCreation, true);
+            this.flowStoragePlatform.SetFlowBreak(this.cbAllowAccountCreation, true);
             this.cbAllowAccountCreation.Location = new System.Drawing.Point(3, 87);
             this.cbAllowAccountCreation.Name = "cbAllowAccountCreation";
             this.cbAllowAccountCreation.Size = new System.Drawing.Size(345, 17);
@@ -691,7 +691,7 @@ namespace Garmevan.ClientDeployment {
             this.pnlAccountCreateOptions.Controls.Add(this.edtAccountCreateKey);
             this.pnlAccountCreateOptions.Controls.Add(this.cmbAccountNameDefault);
             this.pnlAccountCreateOptions.Controls.Add(this.lblAccountNameDefault);
-            this.flowLayoutPanel1.SetFlowBreak(this.pnlAccountCreateOptions, true);
+            this.flowStoragePlatform.SetFlowBreak(this.pnlAccountCreateOptions, true);
             this.pnlAccountCreateOptions.Location = new System.Drawing.Point(3, 110);
             this.pnlAccountCreateOptions.Name = "pnlAccountCreateOptions";
             this.pnlAccountCreateOptions.Size = new System.Drawing.Size(281, 68);
@@ -735,7 +735,7 @@ namespace Garmevan.ClientDeployment {
             // 
             // pnlProxySettings
             // 
-            this.pnlProxySettings.Controls.Add(this.panel3);
+            this.pnlProxySettings.Controls.Add(this.pnlProxySeparator);
             this.pnlProxySettings.Controls.Add(this.txtProxyPort);
             this.pnlProxySettings.Controls.Add(this.lblProxyType);
             this.pnlProxySettings.Controls.Add(this.lblProxyPort);
@@ -747,15 +747,15 @@ namespace Garmevan.ClientDeployment {
             this.pnlProxySettings.Size = new System.Drawing.Size(341, 100);
             this.pnlProxySettings.TabIndex = 3;
             // 
-            // panel3
+            // pnlProxySeparator
             // 
-            this.panel3.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
+            this.pnlProxySeparator.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.panel3.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
-            this.panel3.Location = new System.Drawing.Point(0, 0);
-            this.panel3.Name = "panel3";
-            this.panel3.Size = new System.Drawing.Size(221, 2);
-            this.panel3.TabIndex = 6;
+            this.pnlProxySeparator.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
+            this.pnlProxySeparator.Location = new System.Drawing.Point(0, 0);
+            this.pnlProxySeparator.Name = "pnlProxySeparator";
+            this.pnlProxySeparator.Size = new System.Drawing.Size(221, 2);
+            this.pnlProxySeparator.TabIndex = 6;
             // 
             // txtProxyPort
             // 
@@ -820,12 +820,12 @@ namespace Garmevan.ClientDeployment {
             // 
             // wpScheduling
             // 
-            this.wpScheduling.Controls.Add(this.label14);
-            this.wpScheduling.Controls.Add(this.radioButton3);
+            this.wpScheduling.Controls.Add(this.lblSkippedBackups);
+            this.wpScheduling.Controls.Add(this.rbDontWarn);
             this.wpScheduling.Controls.Add(this.cmbAutoBackupTime);
-            this.wpScheduling.Controls.Add(this.radioButton2);
-            this.wpScheduling.Controls.Add(this.radioButton1);
-            this.wpScheduling.Controls.Add(this.checkBox2);
+            this.wpScheduling.Controls.Add(this.rbWarnImmediately);
+            this.wpScheduling.Controls.Add(this.rbWarnAfter4Days);
+            this.wpScheduling.Controls.Add(this.cbAutoBackup);
             this.wpScheduling.LeftPanelBackColor = System.Drawing.SystemColors.Desktop;
             this.wpScheduling.Name = "wpScheduling";
             this.wpScheduling.Subtitle = "The backup service can automatically initiate backups when certain events occur." +
@@ -834,27 +834,27 @@ namespace Garmevan.ClientDeployment {
             this.wpScheduling.Title = "Backup Scheduling";
             this.wpScheduling.TitleFont = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold);
             // 
-            // label14
+            // lblSkippedBackups
             // 
-            this.label14.AutoSize = true;
-            this.label14.DataBindings.Add(new System.Windows.Forms.Binding("Visible", this.deploymentBindingSource, "IsDL", true));
-            this.label14.Location = new System.Drawing.Point(142, 120);
-            this.label14.Name = "label14";
-            this.label14.Size = new System.Drawing.Size(257, 13);
-            this.label14.TabIndex = 3;
-            this.label14.Text = "When backups have been skipped, do the following:";
+            this.lblSkippedBackups.AutoSize = true;
+            this.lblSkippedBackups.DataBindings.Add(new System.Windows.Forms.Binding("Visible", this.deploymentBindingSource, "IsDL", true));
+            this.lblSkippedBackups.Location = new System.Drawing.Point(142, 120);
+            this.lblSkippedBackups.Name = "lblSkippedBackups";
+            this.lblSkippedBackups.Size = new System.Drawing.Size(257, 13);
+            this.lblSkippedBackups.TabIndex = 3;
+            this.lblSkippedBackups.Text = "When backups have been skipped, do the following:";
             // 
-            // radioButton3
+            // rbDontWarn
             // 
-            this.radioButton3.AutoSize = true;
-            this.radioButton3.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.deploymentBindingSource, "SkippedBackupsWarningDontWarn", true));
-            this.radioButton3.DataBindings.Add(new System.Windows.Forms.Binding("Visible", this.deploymentBindingSource, "IsDL", true));
-            this.radioButton3.Location = new System.Drawing.Point(158, 185);
-            this.radioButton3.Name = "radioButton3";
-            this.radioButton3.Size = new System.Drawing.Size(152, 17);
-            this.radioButton3.TabIndex = 2;
-            this.radioButton3.Text = "Do not display any warning";
-            this.radioButton3.UseVisualStyleBackColor = true;
+            this.rbDontWarn.AutoSize = true;
+            this.rbDontWarn.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.deploymentBindingSource, "SkippedBackupsWarningDontWarn", true));
+            this.rbDontWarn.DataBindings.Add(new System.Windows.Forms.Binding("Visible", this.deploymentBindingSource, "IsDL", true));
+            this.rbDontWarn.Location = new System.Drawing.Point(158, 185);
+            this.rbDontWarn.Name = "rbDontWarn";
+            this.rbDontWarn.Size = new System.Drawing.Size(152, 17);
+            this.rbDontWarn.TabIndex = 2;
+            this.rbDontWarn.Text = "Do not display any warning";
+            this.rbDontWarn.UseVisualStyleBackColor = true;
             // 
             // cmbAutoBackupTime
             // 
@@ -868,54 +868,54 @@ namespace Garmevan.ClientDeployment {
             this.cmbAutoBackupTime.Size = new System.Drawing.Size(55, 20);
             this.cmbAutoBackupTime.TabIndex = 1;
             // 
-            // radioButton2
+            // rbWarnImmediately
             // 
-            this.radioButton2.AutoSize = true;
-            this.radioButton2.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.deploymentBindingSource, "SkippedBackupsWarningWarnImmediately", true));
-            this.radioButton2.DataBindings.Add(new System.Windows.Forms.Binding("Visible", this.deploymentBindingSource, "IsDL", true));
-            this.radioButton2.Location = new System.Drawing.Point(158, 165);
-            this.radioButton2.Name = "radioButton2";
-            this.radioButton2.Size = new System.Drawing.Size(209, 17);
-            this.radioButton2.TabIndex = 1;
-            this.radioButton2.Text = "Warn the user immediately when online";
-            this.radioButton2.UseVisualStyleBackColor = true;
+            this.rbWarnImmediately.AutoSize = true;
+            this.rbWarnImmediately.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.deploymentBindingSource, "SkippedBackupsWarningWarnImmediately", true));
+            this.rbWarnImmediately.DataBindings.Add(new System.Windows.Forms.Binding("Visible", this.deploymentBindingSource, "IsDL", true));
+            this.rbWarnImmediately.Location = new System.Drawing.Point(158, 165);
+            this.rbWarnImmediately.Name = "rbWarnImmediately";
+            this.rbWarnImmediately.Size = new System.Drawing.Size(209, 17);
+            this.rbWarnImmediately.TabIndex = 1;
+            this.rbWarnImmediately.Text = "Warn the user immediately when online";
+            this.rbWarnImmediately.UseVisualStyleBackColor = true;
             // 
-            // radioButton1
+            // rbWarnAfter4Days
             // 
-            this.radioButton1.AutoSize = true;
-            this.radioButton1.Checked = true;
-            this.radioButton1.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.deploymentBindingSource, "SkippedBackupsWarningWarnAfter4Days", true));
-            this.radioButton1.DataBindings.Add(new System.Windows.Forms.Binding("Visible", this.deploymentBindingSource, "IsDL", true));
-            this.radioButton1.Location = new System.Drawing.Point(158, 145);
-            this.radioButton1.Name = "radioButton1";
-            this.radioButton1.Size = new System.Drawing.Size(210, 17);
-            this.radioButton1.TabIndex = 0;
-            this.radioButton1.TabStop = true;
-            this.radioButton1.Text = "Warn the user after 4 days when online";
-            this.radioButton1.UseVisualStyleBackColor = true;
+            this.rbWarnAfter4Days.AutoSize = true;
+            this.rbWarnAfter4Days.Checked = true;
+            this.rbWarnAfter4Days.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.deploymentBindingSource, "SkippedBackupsWarningWarnAfter4Days", true));
+            this.rbWarnAfter4Days.DataBindings.Add(new System.Windows.Forms.Binding("Visible", this.deploymentBindingSource, "IsDL", true));
+            this.rbWarnAfter4Days.Location = new System.Drawing.Point(158, 145);
+            this.rbWarnAfter4Days.Name = "rbWarnAfter4Days";
+            this.rbWarnAfter4Days.Size = new System.Drawing.Size(210, 17);
+            this.rbWarnAfter4Days.TabIndex = 0;
+            this.rbWarnAfter4Days.TabStop = true;
+            this.rbWarnAfter4Days.Text = "Warn the user after 4 days when online";
+            this.rbWarnAfter4Days.UseVisualStyleBackColor = true;
             // 
-            // checkBox2
+            // cbAutoBackup
             // 
-            this.checkBox2.AutoSize = true;
-            this.checkBox2.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.deploymentBindingSource, "AutoBackupEnabled", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
-            this.checkBox2.Location = new System.Drawing.Point(145, 80);
-            this.checkBox2.Name = "checkBox2";
-            this.checkBox2.Size = new System.Drawing.Size(155, 17);
-            this.checkBox2.TabIndex = 0;
-            this.checkBox2.Text = "Daily automated backup @";
-            this.checkBox2.UseVisualStyleBackColor = true;
+            this.cbAutoBackup.AutoSize = true;
+            this.cbAutoBackup.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.deploymentBindingSource, "AutoBackupEnabled", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.cbAutoBackup.Location = new System.Drawing.Point(145, 80);
+            this.cbAutoBackup.Name = "cbAutoBackup";
+            this.cbAutoBackup.Size = new System.Drawing.Size(155, 17);
+            this.cbAutoBackup.TabIndex = 0;
+            this.cbAutoBackup.Text = "Daily automated backup @";
+            this.cbAutoBackup.UseVisualStyleBackColor = true;
             // 
             // wpFilters
             // 
-            this.wpFilters.Controls.Add(this.button6);
-            this.wpFilters.Controls.Add(this.button5);
+            this.wpFilters.Controls.Add(this.btnEditSelection);
+            this.wpFilters.Controls.Add(this.btnRemoveSelection);
             this.wpFilters.Controls.Add(this.lbInitialSelection);
-            this.wpFilters.Controls.Add(this.button4);
-            this.wpFilters.Controls.Add(this.checkBox5);
+            this.wpFilters.Controls.Add(this.btnAddSelection);
+            this.wpFilters.Controls.Add(this.cbInitialSelection);
             this.wpFilters.Controls.Add(this.btnFilterRemove);
             this.wpFilters.Controls.Add(this.btnFilterAdd);
             this.wpFilters.Controls.Add(this.gridFilters);
-            this.wpFilters.Controls.Add(this.label18);
+            this.wpFilters.Controls.Add(this.lblFilters);
             this.wpFilters.LeftPanelBackColor = System.Drawing.SystemColors.Desktop;
             this.wpFilters.Name = "wpFilters";
             this.wpFilters.Subtitle = "Enter the filters and masks that will aid with the selection of files and folders" +
@@ -924,27 +924,27 @@ namespace Garmevan.ClientDeployment {
             this.wpFilters.Title = "Filters & Masks";
             this.wpFilters.TitleFont = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold);
             // 
-            // button6
+            // btnEditSelection
             // 
-            this.button6.DataBindings.Add(new System.Windows.Forms.Binding("Enabled", this.deploymentBindingSource, "InitialSelectionEnabled", true));
-            this.button6.Location = new System.Drawing.Point(481, 293);
-            this.button6.Name = "button6";
-            this.button6.Size = new System.Drawing.Size(62, 23);
-            this.button6.TabIndex = 17;
-            this.button6.Text = "Edit";
-            this.button6.UseVisualStyleBackColor = true;
-            this.button6.Click += new System.EventHandler(this.button6_Click);
+            this.btnEditSelection.DataBindings.Add(new System.Windows.Forms.Binding("Enabled", this.deploymentBindingSource, "InitialSelectionEnabled", true));
+            this.btnEditSelection.Location = new System.Drawing.Point(481, 293);
+            this.btnEditSelection.Name = "btnEditSelection";
+            this.btnEditSelection.Size = new System.Drawing.Size(62, 23);
+            this.btnEditSelection.TabIndex = 17;
+            this.btnEditSelection.Text = "Edit";
+            this.btnEditSelection.UseVisualStyleBackColor = true;
+            this.btnEditSelection.Click += new System.EventHandler(this.editSelection_Click);
             // 
-            // button5
+            // btnRemoveSelection
             // 
-            this.button5.DataBindings.Add(new System.Windows.Forms.Binding("Enabled", this.deploymentBindingSource, "InitialSelectionEnabled", true));
-            this.button5.Location = new System.Drawing.Point(481, 264);
-            this.button5.Name = "button5";
-            this.button5.Size = new System.Drawing.Size(62, 23);
-            this.button5.TabIndex = 16;
-            this.button5.Text = "Remove";
-            this.button5.UseVisualStyleBackColor = true;
-            this.button5.Click += new System.EventHandler(this.toolStripMenuItem1_Click);
+            this.btnRemoveSelection.DataBindings.Add(new System.Windows.Forms.Binding("Enabled", this.deploymentBindingSource, "InitialSelectionEnabled", true));
+            this.btnRemoveSelection.Location = new System.Drawing.Point(481, 264);
+            this.btnRemoveSelection.Name = "btnRemoveSelection";
+            this.btnRemoveSelection.Size = new System.Drawing.Size(62, 23);
+            this.btnRemoveSelection.TabIndex = 16;
+            this.btnRemoveSelection.Text = "Remove";
+            this.btnRemoveSelection.UseVisualStyleBackColor = true;
+            this.btnRemoveSelection.Click += new System.EventHandler(this.removeSelection_Click);
             // 
             // lbInitialSelection
             // 
@@ -956,13 +956,13 @@ namespace Garmevan.ClientDeployment {
             this.lbInitialSelection.SelectionMode = System.Windows.Forms.SelectionMode.MultiExtended;
             this.lbInitialSelection.Size = new System.Drawing.Size(317, 108);
             this.lbInitialSelection.TabIndex = 1;
-            this.lbInitialSelection.DoubleClick += new System.EventHandler(this.button6_Click);
+            this.lbInitialSelection.DoubleClick += new System.EventHandler(this.editSelection_Click);
             // 
             // mnuInitSelection
             // 
             this.mnuInitSelection.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.addToolStripMenuItem,
-            this.toolStripMenuItem1,
+            this.removeToolStripMenuItem,
             this.editToolStripMenuItem});
             this.mnuInitSelection.Name = "mnuInitSelection";
             this.mnuInitSelection.ShowImageMargin = false;
@@ -974,46 +974,46 @@ namespace Garmevan.ClientDeployment {
             this.addToolStripMenuItem.Name = "addToolStripMenuItem";
             this.addToolStripMenuItem.Size = new System.Drawing.Size(85, 22);
             this.addToolStripMenuItem.Text = "Add";
-            this.addToolStripMenuItem.Click += new System.EventHandler(this.button4_Click);
+            this.addToolStripMenuItem.Click += new System.EventHandler(this.addSelection_Click);
             // 
-            // toolStripMenuItem1
+            // removeToolStripMenuItem
             // 
-            this.toolStripMenuItem1.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
-            this.toolStripMenuItem1.Name = "toolStripMenuItem1";
-            this.toolStripMenuItem1.ShortcutKeys = System.Windows.Forms.Keys.Delete;
-            this.toolStripMenuItem1.ShowShortcutKeys = false;
-            this.toolStripMenuItem1.Size = new System.Drawing.Size(85, 22);
-            this.toolStripMenuItem1.Text = "Remove";
-            this.toolStripMenuItem1.Click += new System.EventHandler(this.toolStripMenuItem1_Click);
+            this.removeToolStripMenuItem.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
+            this.removeToolStripMenuItem.Name = "removeToolStripMenuItem";
+            this.removeToolStripMenuItem.ShortcutKeys = System.Windows.Forms.Keys.Delete;
+            this.removeToolStripMenuItem.ShowShortcutKeys = false;
+            this.removeToolStripMenuItem.Size = new System.Drawing.Size(85, 22);
+            this.removeToolStripMenuItem.Text = "Remove";
+            this.removeToolStripMenuItem.Click += new System.EventHandler(this.removeSelection_Click);
             // 
             // editToolStripMenuItem
             // 
             this.editToolStripMenuItem.Name = "editToolStripMenuItem";
             this.editToolStripMenuItem.Size = new System.Drawing.Size(85, 22);
             this.editToolStripMenuItem.Text = "Edit";
-            this.editToolStripMenuItem.Click += new System.EventHandler(this.button6_Click);
+            this.editToolStripMenuItem.Click += new System.EventHandler(this.editSelection_Click);
             // 
-            // button4
+            // btnAddSelection
             // 
-            this.button4.DataBindings.Add(new System.Windows.Forms.Binding("Enabled", this.deploymentBindingSource, "InitialSelectionEnabled", true));
-            this.button4.Location = new System.Drawing.Point(481, 235);
-            this.button4.Name = "button4";
-            this.button4.Size = new System.Drawing.Size(62, 23);
-            this.button4.TabIndex = 15;
-            this.button4.Text = "Add";
-            this.button4.UseVisualStyleBackColor = true;
-            this.button4.Click += new System.EventHandler(this.button4_Click);
+            this.btnAddSelection.DataBindings.Add(new System.Windows.Forms.Binding("Enabled", this.deploymentBindingSource, "InitialSelectionEnabled", true));
+            this.btnAddSelection.Location = new System.Drawing.Point(481, 235);
+            this.btnAddSelection.Name = "btnAddSelection";
+            this.btnAddSelection.Size = new System.Drawing.Size(62, 23);
+            this.btnAddSelection.TabIndex = 15;
+            this.btnAddSelection.Text = "Add";
+            this.btnAddSelection.UseVisualStyleBackColor = true;
+            this.btnAddSelection.Click += new System.EventHandler(this.addSelection_Click);
             // 
-            // checkBox5
+            // cbInitialSelection
             // 
-            this.checkBox5.AutoSize = true;
-            this.checkBox5.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.deploymentBindingSource, "InitialSelectionEnabled", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
-            this.checkBox5.Location = new System.Drawing.Point(145, 212);
-            this.checkBox5.Name = "checkBox5";
-            this.checkBox5.Size = new System.Drawing.Size(239, 17);
-            this.checkBox5.TabIndex = 11;
-            this.checkBox5.Text = "Select these files for backup after installation:";
-            this.checkBox5.UseVisualStyleBackColor = true;
+            this.cbInitialSelection.AutoSize = true;
+            this.cbInitialSelection.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.deploymentBindingSource, "InitialSelectionEnabled", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.cbInitialSelection.Location = new System.Drawing.Point(145, 212);
+            this.cbInitialSelection.Name = "cbInitialSelection";
+            this.cbInitialSelection.Size = new System.Drawing.Size(239, 17);
+            this.cbInitialSelection.TabIndex = 11;
+            this.cbInitialSelection.Text = "Select these files for backup after installation:";
+            this.cbInitialSelection.UseVisualStyleBackColor = true;
             // 
             // btnFilterRemove
             // 
@@ -1082,19 +1082,19 @@ namespace Garmevan.ClientDeployment {
             this.selectionFiltersBindingSource.DataMember = "SelectionFilters";
             this.selectionFiltersBindingSource.DataSource = this.deploymentBindingSource;
             // 
-            // label18
+            // lblFilters
             // 
-            this.label18.AutoSize = true;
-            this.label18.Location = new System.Drawing.Point(142, 68);
-            this.label18.Name = "label18";
-            this.label18.Size = new System.Drawing.Size(138, 13);
-            this.label18.TabIndex = 10;
-            this.label18.Text = "Make these filters available:";
+            this.lblFilters.AutoSize = true;
+            this.lblFilters.Location = new System.Drawing.Point(142, 68);
+            this.lblFilters.Name = "lblFilters";
+            this.lblFilters.Size = new System.Drawing.Size(138, 13);
+            this.lblFilters.TabIndex = 10;
+            this.lblFilters.Text = "Make these filters available:";
             // 
             // wpExclusions
             // 
-            this.wpExclusions.Controls.Add(this.checkBox12);
-            this.wpExclusions.Controls.Add(this.checkBox11);
+            this.wpExclusions.Controls.Add(this.cbExclusionCutOffDate);
+            this.wpExclusions.Controls.Add(this.cbExclusions);
             this.wpExclusions.Controls.Add(this.txtExlusions);
             this.wpExclusions.Controls.Add(this.dtExclusionCutOffDate);
             this.wpExclusions.LeftPanelBackColor = System.Drawing.SystemColors.Desktop;
@@ -1105,27 +1105,27 @@ namespace Garmevan.ClientDeployment {
             this.wpExclusions.Title = "Exclusions";
             this.wpExclusions.TitleFont = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold);
             // 
-            // checkBox12
+            // cbExclusionCutOffDate
             // 
-            this.checkBox12.AutoSize = true;
-            this.checkBox12.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.deploymentBindingSource, "ExclusionCutOffDateEnabled", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
-            this.checkBox12.Location = new System.Drawing.Point(145, 220);
-            this.checkBox12.Name = "checkBox12";
-            this.checkBox12.Size = new System.Drawing.Size(256, 17);
-            this.checkBox12.TabIndex = 10;
-            this.checkBox12.Text = "Do not back up files that haven\'t changed since:";
-            this.checkBox12.UseVisualStyleBackColor = true;
+            this.cbExclusionCutOffDate.AutoSize = true;
+            this.cbExclusionCutOffDate.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.deploymentBindingSource, "ExclusionCutOffDateEnabled", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.cbExclusionCutOffDate.Location = new System.Drawing.Point(145, 220);
+            this.cbExclusionCutOffDate.Name = "cbExclusionCutOffDate";
+            this.cbExclusionCutOffDate.Size = new System.Drawing.Size(256, 17);
+            this.cbExclusionCutOffDate.TabIndex = 10;
+            this.cbExclusionCutOffDate.Text = "Do not back up files that haven\'t changed since:";
+            this.cbExclusionCutOffDate.UseVisualStyleBackColor = true;
             // 
-            // checkBox11
+            // cbExclusions
             // 
-            this.checkBox11.AutoSize = true;
-            this.checkBox11.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.deploymentBindingSource, "ExclusionsEnabled", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
-            this.checkBox11.Location = new System.Drawing.Point(145, 70);
-            this.checkBox11.Name = "checkBox11";
-            this.checkBox11.Size = new System.Drawing.Size(292, 17);
-            this.checkBox11.TabIndex = 9;
-            this.checkBox11.Text = "Do not back up files with these extensions (one per line):";
-            this.checkBox11.UseVisualStyleBackColor = true;
+            this.cbExclusions.AutoSize = true;
+            this.cbExclusions.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.deploymentBindingSource, "ExclusionsEnabled", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.cbExclusions.Location = new System.Drawing.Point(145, 70);
+            this.cbExclusions.Name = "cbExclusions";
+            this.cbExclusions.Size = new System.Drawing.Size(292, 17);
+            this.cbExclusions.TabIndex = 9;
+            this.cbExclusions.Text = "Do not back up files with these extensions (one per line):";
+            this.cbExclusions.UseVisualStyleBackColor = true;
             // 
             // txtExlusions
             // 
@@ -1152,16 +1152,16 @@ namespace Garmevan.ClientDeployment {
             // 
             // wpRestrictions
             // 
-            this.wpRestrictions.Controls.Add(this.checkBox10);
-            this.wpRestrictions.Controls.Add(this.label15);
-            this.wpRestrictions.Controls.Add(this.label8);
-            this.wpRestrictions.Controls.Add(this.checkBox9);
-            this.wpRestrictions.Controls.Add(this.numericUpDown1);
-            this.wpRestrictions.Controls.Add(this.checkBox3);
-            this.wpRestrictions.Controls.Add(this.label9);
-            this.wpRestrictions.Controls.Add(this.checkBox6);
-            this.wpRestrictions.Controls.Add(this.checkBox7);
-            this.wpRestrictions.Controls.Add(this.checkBox8);
+            this.wpRestrictions.Controls.Add(this.cbRestrictPasswordChange);
+            this.wpRestrictions.Controls.Add(this.lblAllowUser);
+            this.wpRestrictions.Controls.Add(this.lblMaxSnoozeCount);
+            this.wpRestrictions.Controls.Add(this.cbRestrictProgramOptionsChange);
+            this.wpRestrictions.Controls.Add(this.numMaxSnoozeCount);
+            this.wpRestrictions.Controls.Add(this.cbRestrictAccountSettingsChange);
+            this.wpRestrictions.Controls.Add(this.lblSnoozeTimes);
+            this.wpRestrictions.Controls.Add(this.cbRestrictSelectionChange);
+            this.wpRestrictions.Controls.Add(this.cbRestrictScheduleChange);
+            this.wpRestrictions.Controls.Add(this.cbRestrictBackupCancel);
             this.wpRestrictions.DataBindings.Add(new System.Windows.Forms.Binding("Visible", this.settingsBindingSource, "ShowAdvancedOptions", true));
             this.wpRestrictions.LeftPanelBackColor = System.Drawing.SystemColors.Desktop;
             this.wpRestrictions.Name = "wpRestrictions";
@@ -1170,106 +1170,106 @@ namespace Garmevan.ClientDeployment {
             this.wpRestrictions.Title = "Restrictions";
             this.wpRestrictions.TitleFont = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold);
             // 
-            // checkBox10
+            // cbRestrictPasswordChange
             // 
-            this.checkBox10.AutoSize = true;
-            this.checkBox10.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.deploymentBindingSource, "RestrictPasswordChange", true));
-            this.checkBox10.Location = new System.Drawing.Point(158, 203);
-            this.checkBox10.Name = "checkBox10";
-            this.checkBox10.Size = new System.Drawing.Size(116, 17);
-            this.checkBox10.TabIndex = 4;
-            this.checkBox10.Text = "Change passwords";
-            this.checkBox10.UseVisualStyleBackColor = true;
+            this.cbRestrictPasswordChange.AutoSize = true;
+            this.cbRestrictPasswordChange.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.deploymentBindingSource, "RestrictPasswordChange", true));
+            this.cbRestrictPasswordChange.Location = new System.Drawing.Point(158, 203);
+            this.cbRestrictPasswordChange.Name = "cbRestrictPasswordChange";
+            this.cbRestrictPasswordChange.Size = new System.Drawing.Size(116, 17);
+            this.cbRestrictPasswordChange.TabIndex = 4;
+            this.cbRestrictPasswordChange.Text = "Change passwords";
+            this.cbRestrictPasswordChange.UseVisualStyleBackColor = true;
             // 
-            // label15
+            // lblAllowUser
             // 
-            this.label15.AutoSize = true;
-            this.label15.Location = new System.Drawing.Point(142, 68);
-            this.label15.Name = "label15";
-            this.label15.Size = new System.Drawing.Size(165, 13);
-            this.label15.TabIndex = 5;
-            this.label15.Text = "Allow the user to do the following:";
+            this.lblAllowUser.AutoSize = true;
+            this.lblAllowUser.Location = new System.Drawing.Point(142, 68);
+            this.lblAllowUser.Name = "lblAllowUser";
+            this.lblAllowUser.Size = new System.Drawing.Size(165, 13);
+            this.lblAllowUser.TabIndex = 5;
+            this.lblAllowUser.Text = "Allow the user to do the following:";
             // 
-            // label8
+            // lblMaxSnoozeCount
             // 
-            this.label8.AutoSize = true;
-            this.label8.Location = new System.Drawing.Point(142, 250);
-            this.label8.Name = "label8";
-            this.label8.Size = new System.Drawing.Size(197, 13);
-            this.label8.TabIndex = 5;
-            this.label8.Text = "Allow the user to snooze warnings up to:";
+            this.lblMaxSnoozeCount.AutoSize = true;
+            this.lblMaxSnoozeCount.Location = new System.Drawing.Point(142, 250);
+            this.lblMaxSnoozeCount.Name = "lblMaxSnoozeCount";
+            this.lblMaxSnoozeCount.Size = new System.Drawing.Size(197, 13);
+            this.lblMaxSnoozeCount.TabIndex = 5;
+            this.lblMaxSnoozeCount.Text = "Allow the user to snooze warnings up to:";
             // 
-            // checkBox9
+            // cbRestrictProgramOptionsChange
             // 
-            this.checkBox9.AutoSize = true;
-            this.checkBox9.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.deploymentBindingSource, "RestrictProgramOptionsChange", true));
-            this.checkBox9.Location = new System.Drawing.Point(158, 180);
-            this.checkBox9.Name = "checkBox9";
-            this.checkBox9.Size = new System.Drawing.Size(154, 17);
-            this.checkBox9.TabIndex = 4;
-            this.checkBox9.Text = "Change application options";
-            this.checkBox9.UseVisualStyleBackColor = true;
+            this.cbRestrictProgramOptionsChange.AutoSize = true;
+            this.cbRestrictProgramOptionsChange.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.deploymentBindingSource, "RestrictProgramOptionsChange", true));
+            this.cbRestrictProgramOptionsChange.Location = new System.Drawing.Point(158, 180);
+            this.cbRestrictProgramOptionsChange.Name = "cbRestrictProgramOptionsChange";
+            this.cbRestrictProgramOptionsChange.Size = new System.Drawing.Size(154, 17);
+            this.cbRestrictProgramOptionsChange.TabIndex = 4;
+            this.cbRestrictProgramOptionsChange.Text = "Change application options";
+            this.cbRestrictProgramOptionsChange.UseVisualStyleBackColor = true;
             // 
-            // numericUpDown1
+            // numMaxSnoozeCount
             // 
-            this.numericUpDown1.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.deploymentBindingSource, "MaxSnoozeCount", true));
-            this.numericUpDown1.Location = new System.Drawing.Point(340, 250);
-            this.numericUpDown1.Name = "numericUpDown1";
-            this.numericUpDown1.Size = new System.Drawing.Size(40, 20);
-            this.numericUpDown1.TabIndex = 6;
+            this.numMaxSnoozeCount.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.deploymentBindingSource, "MaxSnoozeCount", true));
+            this.numMaxSnoozeCount.Location = new System.Drawing.Point(340, 250);
+            this.numMaxSnoozeCount.Name = "numMaxSnoozeCount";
+            this.numMaxSnoozeCount.Size = new System.Drawing.Size(40, 20);
+            this.numMaxSnoozeCount.TabIndex = 6;
             // 
-            // checkBox3
+            // cbRestrictAccountSettingsChange
             // 
-            this.checkBox3.AutoSize = true;
-            this.checkBox3.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.deploymentBindingSource, "RestrictAccountSettingsChange", true));
-            this.checkBox3.Location = new System.Drawing.Point(158, 157);
-            this.checkBox3.Name = "checkBox3";
-            this.checkBox3.Size = new System.Drawing.Size(185, 17);
-            this.checkBox3.TabIndex = 4;
-            this.checkBox3.Text = "Change Backup Account settings";
-            this.checkBox3.UseVisualStyleBackColor = true;
+            this.cbRestrictAccountSettingsChange.AutoSize = true;
+            this.cbRestrictAccountSettingsChange.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.deploymentBindingSource, "RestrictAccountSettingsChange", true));
+            this.cbRestrictAccountSettingsChange.Location = new System.Drawing.Point(158, 157);
+            this.cbRestrictAccountSettingsChange.Name = "cbRestrictAccountSettingsChange";
+            this.cbRestrictAccountSettingsChange.Size = new System.Drawing.Size(185, 17);
+            this.cbRestrictAccountSettingsChange.TabIndex = 4;
+            this.cbRestrictAccountSettingsChange.Text = "Change Backup Account settings";
+            this.cbRestrictAccountSettingsChange.UseVisualStyleBackColor = true;
             // 
-            // label9
+            // lblSnoozeTimes
             // 
-            this.label9.AutoSize = true;
-            this.label9.Location = new System.Drawing.Point(385, 250);
-            this.label9.Name = "label9";
-            this.label9.Size = new System.Drawing.Size(31, 13);
-            this.label9.TabIndex = 5;
-            this.label9.Text = "times";
+            this.lblSnoozeTimes.AutoSize = true;
+            this.lblSnoozeTimes.Location = new System.Drawing.Point(385, 250);
+            this.lblSnoozeTimes.Name = "lblSnoozeTimes";
+            this.lblSnoozeTimes.Size = new System.Drawing.Size(31, 13);
+            this.lblSnoozeTimes.TabIndex = 5;
+            this.lblSnoozeTimes.Text = "times";
             // 
-            // checkBox6
+            // cbRestrictSelectionChange
             // 
-            this.checkBox6.AutoSize = true;
-            this.checkBox6.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.deploymentBindingSource, "RestrictSelectionChange", true));
-            this.checkBox6.Location = new System.Drawing.Point(158, 134);
-            this.checkBox6.Name = "checkBox6";
-            this.checkBox6.Size = new System.Drawing.Size(113, 17);
-            this.checkBox6.TabIndex = 3;
-            this.checkBox6.Text = "Change selections";
-            this.checkBox6.UseVisualStyleBackColor = true;
+            this.cbRestrictSelectionChange.AutoSize = true;
+            this.cbRestrictSelectionChange.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.deploymentBindingSource, "RestrictSelectionChange", true));
+            this.cbRestrictSelectionChange.Location = new System.Drawing.Point(158, 134);
+            this.cbRestrictSelectionChange.Name = "cbRestrictSelectionChange";
+            this.cbRestrictSelectionChange.Size = new System.Drawing.Size(113, 17);
+            this.cbRestrictSelectionChange.TabIndex = 3;
+            this.cbRestrictSelectionChange.Text = "Change selections";
+            this.cbRestrictSelectionChange.UseVisualStyleBackColor = true;
             // 
-            // checkBox7
+            // cbRestrictScheduleChange
             // 
-            this.checkBox7.AutoSize = true;
-            this.checkBox7.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.deploymentBindingSource, "RestrictScheduleChange", true));
-            this.checkBox7.Location = new System.Drawing.Point(158, 112);
-            this.checkBox7.Name = "checkBox7";
-            this.checkBox7.Size = new System.Drawing.Size(114, 17);
-            this.checkBox7.TabIndex = 2;
-            this.checkBox7.Text = "Change schedules";
-            this.checkBox7.UseVisualStyleBackColor = true;
+            this.cbRestrictScheduleChange.AutoSize = true;
+            this.cbRestrictScheduleChange.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.deploymentBindingSource, "RestrictScheduleChange", true));
+            this.cbRestrictScheduleChange.Location = new System.Drawing.Point(158, 112);
+            this.cbRestrictScheduleChange.Name = "cbRestrictScheduleChange";
+            this.cbRestrictScheduleChange.Size = new System.Drawing.Size(114, 17);
+            this.cbRestrictScheduleChange.TabIndex = 2;
+            this.cbRestrictScheduleChange.Text = "Change schedules";
+            this.cbRestrictScheduleChange.UseVisualStyleBackColor = true;
             // 
-            // checkBox8
+            // cbRestrictBackupCancel
             // 
-            this.checkBox8.AutoSize = true;
-            this.checkBox8.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.deploymentBindingSource, "RestrictBackupCancel", true));
-            this.checkBox8.Location = new System.Drawing.Point(158, 90);
-            this.checkBox8.Name = "checkBox8";
-            this.checkBox8.Size = new System.Drawing.Size(155, 17);
-            this.checkBox8.TabIndex = 0;
-            this.checkBox8.Text = "Cancel scheduled backups";
-            this.checkBox8.UseVisualStyleBackColor = true;
+            this.cbRestrictBackupCancel.AutoSize = true;
+            this.cbRestrictBackupCancel.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.deploymentBindingSource, "RestrictBackupCancel", true));
+            this.cbRestrictBackupCancel.Location = new System.Drawing.Point(158, 90);
+            this.cbRestrictBackupCancel.Name = "cbRestrictBackupCancel";
+            this.cbRestrictBackupCancel.Size = new System.Drawing.Size(155, 17);
+            this.cbRestrictBackupCancel.TabIndex = 0;
+            this.cbRestrictBackupCancel.Text = "Cancel scheduled backups";
+            this.cbRestrictBackupCancel.UseVisualStyleBackColor = true;
             // 
             // wpInstaller
             // 
@@ -1277,10 +1277,10 @@ namespace Garmevan.ClientDeployment {
             this.wpInstaller.Controls.Add(this.cmbLocale);
             this.wpInstaller.Controls.Add(this.chkDisplayLicence);
             this.wpInstaller.Controls.Add(this.linkLblLicence);
-            this.wpInstaller.Controls.Add(this.label4);
-            this.wpInstaller.Controls.Add(this.label2);
-            this.wpInstaller.Controls.Add(this.label16);
-            this.wpInstaller.Controls.Add(this.panel1);
+            this.wpInstaller.Controls.Add(this.lblClientLocale);
+            this.wpInstaller.Controls.Add(this.lblLocale);
+            this.wpInstaller.Controls.Add(this.lblInstallerUI);
+            this.wpInstaller.Controls.Add(this.pnlInstallerUI);
             this.wpInstaller.DataBindings.Add(new System.Windows.Forms.Binding("Visible", this.settingsBindingSource, "ShowAdvancedOptions", true));
             this.wpInstaller.LeftPanelBackColor = System.Drawing.SystemColors.Desktop;
             this.wpInstaller.Name = "wpInstaller";
@@ -1341,81 +1341,81 @@ namespace Garmevan.ClientDeployment {
             this.linkLblLicence.Text = "Create Licence Agreement file...";
             this.linkLblLicence.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.linkLabelLicence_LinkClicked);
             // 
-            // label4
+            // lblClientLocale
             // 
-            this.label4.AutoSize = true;
-            this.label4.Location = new System.Drawing.Point(142, 290);
-            this.label4.Name = "label4";
-            this.label4.Size = new System.Drawing.Size(167, 13);
-            this.label4.TabIndex = 6;
-            this.label4.Text = "Backup Client uses this language:";
+            this.lblClientLocale.AutoSize = true;
+            this.lblClientLocale.Location = new System.Drawing.Point(142, 290);
+            this.lblClientLocale.Name = "lblClientLocale";
+            this.lblClientLocale.Size = new System.Drawing.Size(167, 13);
+            this.lblClientLocale.TabIndex = 6;
+            this.lblClientLocale.Text = "Backup Client uses this language:";
             // 
-            // label2
+            // lblLocale
             // 
-            this.label2.AutoSize = true;
-            this.label2.DataBindings.Add(new System.Windows.Forms.Binding("Visible", this.deploymentBindingSource, "IsDL", true));
-            this.label2.Location = new System.Drawing.Point(142, 240);
-            this.label2.Name = "label2";
-            this.label2.Size = new System.Drawing.Size(137, 13);
-            this.label2.TabIndex = 6;
-            this.label2.Text = "Installer uses this language:";
+            this.lblLocale.AutoSize = true;
+            this.lblLocale.DataBindings.Add(new System.Windows.Forms.Binding("Visible", this.deploymentBindingSource, "IsDL", true));
+            this.lblLocale.Location = new System.Drawing.Point(142, 240);
+            this.lblLocale.Name = "lblLocale";
+            this.lblLocale.Size = new System.Drawing.Size(137, 13);
+            this.lblLocale.TabIndex = 6;
+            this.lblLocale.Text = "Installer uses this language:";
             // 
-            // label16
+            // lblInstallerUI
             // 
-            this.label16.AutoSize = true;
-            this.label16.Location = new System.Drawing.Point(142, 68);
-            this.label16.Name = "label16";
-            this.label16.Size = new System.Drawing.Size(113, 13);
-            this.label16.TabIndex = 6;
-            this.label16.Text = "The user interface will:";
+            this.lblInstallerUI.AutoSize = true;
+            this.lblInstallerUI.Location = new System.Drawing.Point(142, 68);
+            this.lblInstallerUI.Name = "lblInstallerUI";
+            this.lblInstallerUI.Size = new System.Drawing.Size(113, 13);
+            this.lblInstallerUI.TabIndex = 6;
+            this.lblInstallerUI.Text = "The user interface will:";
             // 
-            // panel1
+            // pnlInstallerUI
             // 
-            this.panel1.Controls.Add(this.radioButton7);
-            this.panel1.Controls.Add(this.radioButton5);
-            this.panel1.Controls.Add(this.radioButton4);
-            this.panel1.Location = new System.Drawing.Point(158, 88);
-            this.panel1.Name = "panel1";
-            this.panel1.Size = new System.Drawing.Size(338, 93);
-            this.panel1.TabIndex = 5;
+            this.pnlInstallerUI.Controls.Add(this.rbInstallerUINone);
+            this.pnlInstallerUI.Controls.Add(this.rbInstallerUIFolderOnly);
+            this.pnlInstallerUI.Controls.Add(this.rbInstallerUIMinimal);
+            this.pnlInstallerUI.Location = new System.Drawing.Point(158, 88);
+            this.pnlInstallerUI.Name = "pnlInstallerUI";
+            this.pnlInstallerUI.Size = new System.Drawing.Size(338, 93);
+            this.pnlInstallerUI.TabIndex = 5;
             // 
-            // radioButton7
+            // rbInstallerUINone
             // 
-            this.radioButton7.AutoSize = true;
-            this.radioButton7.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.deploymentBindingSource, "InstallerUINone", true));
-            this.radioButton7.Location = new System.Drawing.Point(0, 46);
-            this.radioButton7.Name = "radioButton7";
-            this.radioButton7.Size = new System.Drawing.Size(151, 17);
-            this.radioButton7.TabIndex = 3;
-            this.radioButton7.Text = "Not be visible (silent install)";
-            this.radioButton7.UseVisualStyleBackColor = true;
-            this.radioButton7.Click += new System.EventHandler(this.radioButton7_Click);
+            this.rbInstallerUINone.AutoSize = true;
+            this.rbInstallerUINone.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.deploymentBindingSource, "InstallerUINone", true));
+            this.rbInstallerUINone.Location = new System.Drawing.Point(0, 46);
+            this.rbInstallerUINone.Name = "rbInstallerUINone";
+            this.rbInstallerUINone.Size = new System.Drawing.Size(151, 17);
+            this.rbInstallerUINone.TabIndex = 3;
+            this.rbInstallerUINone.Text = "Not be visible (silent install)";
+            this.rbInstallerUINone.UseVisualStyleBackColor = true;
+            this.rbInstallerUINone.Click += new System.EventHandler(this.installerUI_Click);
             // 
-            // radioButton5
+            // rbInstallerUIFolderOnly
             // 
-            this.radioButton5.AutoSize = true;
-            this.radioButton5.Checked = true;
-            this.radioButton5.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.deploymentBindingSource, "InstallerUIFolderOnly", true));
-            this.radioButton5.Location = new System.Drawing.Point(0, 0);
-            this.radioButton5.Name = "radioButton5";
-            this.radioButton5.Size = new System.Drawing.Size(221, 17);
-            this.radioButton5.TabIndex = 1;
-            this.radioButton5.TabStop = true;
-            this.radioButton5.Text = "Only allow installation folder customisation";
-            this.radioButton5.UseVisualStyleBackColor = true;
-            this.radioButton5.Click += new System.EventHandler(this.radioButton7_Click);
+            this.rbInstallerUIFolderOnly.AutoSize = true;
+            this.rbInstallerUIFolderOnly.Checked = true;
+            this.rbInstallerUIFolderOnly.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.deploymentBindingSource, "InstallerUIFolderOnly", true));
+            this.rbInstallerUIFolderOnly.Location = new System.Drawing.Point(0, 0);
+            this.rbInstallerUIFolderOnly.Name = "rbInstallerUIFolderOnly";
+            this.rbInstallerUIFolderOnly.Size = new System.Drawing.Size(221, 17);
+            this.rbInstallerUIFolderOnly.TabIndex = 1;
+            this.rbInstallerUIFolderOnly.TabStop = true;
+            this.rbInstallerUIFolderOnly.Text = "Only allow installation folder customisation";
+            this.rbInstallerUIFolderOnly.UseVisualStyleBackColor = true;
+            this.rbInstallerUIFolderOnly.Click += new System.EventHandler(this.installerUI_Click);
             // 
-            // radioButton4
+            // rbInstallerUIMinimal
             // 
-            this.radioButton4.AutoSize = true;
-            this.radioButton4.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.deploymentBindingSource, "InstallerUIMinimal", true));
-            this.radioButton4.Location = new System.Drawing.Point(0, 23);
-            this.radioButton4.Name = "radioButton4";
-            this.radioButton4.Size = new System.Drawing.Size(156, 17);
-            this.radioButton4.TabIndex = 2;
-            this.radioButton4.Text = "Not allow any customisation";
-            this.radioButton4.UseVisualStyleBackColor = true;
-            this.radioButton4.Click += new System.EventHandler(this.radioButton7_Click);
+            this.rbInstallerUIMinimal.AutoSize = true;
+            this.rbInstallerUIMinimal.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.deploymentBindingSource, "InstallerUIMinimal", true));
+            this.rbInstallerUIMinimal.Location = new System.Drawing.Point(0, 23);
+            this.rbInstallerUIMinimal.Name = "rbInstallerUIMinimal";
+            this.rbInstallerUIMinimal.Size = new System.Drawing.Size(156, 17);
+            this.rbInstallerUIMinimal.TabIndex = 2;
+            this.rbInstallerUIMinimal.Text = "Not allow any customisation";
+            this.rbInstallerUIMinimal.UseVisualStyleBackColor = true;
+            this.rbInstallerUIMinimal.Click += new System.EventHandler(this.installerUI_Click);
             // 
             // wpOptimisation
             // 
@@ -1693,9 +1693,9 @@ namespace Garmevan.ClientDeployment {
             // 
             // wpCustomFields
             // 
-            this.wpCustomFields.Controls.Add(this.label19);
+            this.wpCustomFields.Controls.Add(this.lblCustomFields);
             this.wpCustomFields.Controls.Add(this.txtCustomFields);
-            this.wpCustomFields.Controls.Add(this.checkBox4);
+            this.wpCustomFields.Controls.Add(this.cbCustomFields);
             this.wpCustomFields.DataBindings.Add(new System.Windows.Forms.Binding("Visible", this.settingsBindingSource, "ShowAdvancedOptions", true));
             this.wpCustomFields.LeftPanelBackColor = System.Drawing.SystemColors.Desktop;
             this.wpCustomFields.Name = "wpCustomFields";
@@ -1705,14 +1705,14 @@ namespace Garmevan.ClientDeployment {
             this.wpCustomFields.Title = "Backup Client Wizards";
             this.wpCustomFields.TitleFont = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold);
             // 
-            // label19
+            // lblCustomFields
             // 
-            this.label19.AutoSize = true;
-            this.label19.Location = new System.Drawing.Point(142, 64);
-            this.label19.Name = "label19";
-            this.label19.Size = new System.Drawing.Size(366, 26);
-            this.label19.TabIndex = 21;
-            this.label19.Text = "When creating a new Backup Account, the Backup Account Setup Wizard \r\ncan prompt " +
+            this.lblCustomFields.AutoSize = true;
+            this.lblCustomFields.Location = new System.Drawing.Point(142, 64);
+            this.lblCustomFields.Name = "lblCustomFields";
+            this.lblCustomFields.Size = new System.Drawing.Size(366, 26);
+            this.lblCustomFields.TabIndex = 21;
+            this.lblCustomFields.Text = "When creating a new Backup Account, the Backup Account Setup Wizard \r\ncan prompt " +
     "the user for additional information, e.g. a contact number.";
             // 
             // txtCustomFields
@@ -1728,22 +1728,22 @@ namespace Garmevan.ClientDeployment {
             this.txtCustomFields.WordWrap = false;
             this.txtCustomFields.Validating += new System.ComponentModel.CancelEventHandler(this.txtCustomFields_Validating);
             // 
-            // checkBox4
+            // cbCustomFields
             // 
-            this.checkBox4.AutoSize = true;
-            this.checkBox4.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.deploymentBindingSource, "CustomFieldsEnabled", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
-            this.checkBox4.Location = new System.Drawing.Point(145, 94);
-            this.checkBox4.Name = "checkBox4";
-            this.checkBox4.Size = new System.Drawing.Size(277, 17);
-            this.checkBox4.TabIndex = 0;
-            this.checkBox4.Text = "Prompt the user for the following details (one per line):";
-            this.checkBox4.UseVisualStyleBackColor = true;
+            this.cbCustomFields.AutoSize = true;
+            this.cbCustomFields.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.deploymentBindingSource, "CustomFieldsEnabled", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.cbCustomFields.Location = new System.Drawing.Point(145, 94);
+            this.cbCustomFields.Name = "cbCustomFields";
+            this.cbCustomFields.Size = new System.Drawing.Size(277, 17);
+            this.cbCustomFields.TabIndex = 0;
+            this.cbCustomFields.Text = "Prompt the user for the following details (one per line):";
+            this.cbCustomFields.UseVisualStyleBackColor = true;
             // 
             // wpFinish
             // 
-            this.wpFinish.Controls.Add(this.label10);
+            this.wpFinish.Controls.Add(this.lblOutputFolder);
             this.wpFinish.Controls.Add(this.tbOutputFolder);
-            this.wpFinish.Controls.Add(this.button1);
+            this.wpFinish.Controls.Add(this.btnBrowseOutputFolder);
             this.wpFinish.Controls.Add(this.cbGetLatestClientUpdates);
             this.wpFinish.Controls.Add(this.pBar);
             this.wpFinish.Controls.Add(this.lblProgress);
@@ -1818,17 +1818,17 @@ namespace Garmevan.ClientDeployment {
             this.lblSaveSettings.TabIndex = 5;
             this.lblSaveSettings.TabStop = true;
             this.lblSaveSettings.Text = "Save settings to a file...";
-            this.lblSaveSettings.Click += new System.EventHandler(this.linkLabel2_Click);
+            this.lblSaveSettings.Click += new System.EventHandler(this.lblSaveSettings_Click);
             // 
-            // button1
+            // btnBrowseOutputFolder
             // 
-            this.button1.Location = new System.Drawing.Point(451, 192);
-            this.button1.Name = "button1";
-            this.button1.Size = new System.Drawing.Size(63, 23);
-            this.button1.TabIndex = 4;
-            this.button1.Text = "Browse...";
-            this.button1.UseVisualStyleBackColor = true;
-            this.button1.Click += new System.EventHandler(this.button1_Click);
+            this.btnBrowseOutputFolder.Location = new System.Drawing.Point(451, 192);
+            this.btnBrowseOutputFolder.Name = "btnBrowseOutputFolder";
+            this.btnBrowseOutputFolder.Size = new System.Drawing.Size(63, 23);
+            this.btnBrowseOutputFolder.TabIndex = 4;
+            this.btnBrowseOutputFolder.Text = "Browse...";
+            this.btnBrowseOutputFolder.UseVisualStyleBackColor = true;
+            this.btnBrowseOutputFolder.Click += new System.EventHandler(this.btnBrowseOutputFolder_Click);
             // 
             // tbOutputFolder
             // 
@@ -1838,14 +1838,14 @@ namespace Garmevan.ClientDeployment {
             this.tbOutputFolder.TabIndex = 3;
             this.tbOutputFolder.TextChanged += new System.EventHandler(this.tbOutputFolder_TextChanged);
             // 
-            // label10
+            // lblOutputFolder
             // 
-            this.label10.AutoSize = true;
-            this.label10.Location = new System.Drawing.Point(142, 175);
-            this.label10.Name = "label10";
-            this.label10.Size = new System.Drawing.Size(292, 13);
-            this.label10.TabIndex = 0;
-            this.label10.Text = "Select the folder where the created installation will be saved:";
+            this.lblOutputFolder.AutoSize = true;
+            this.lblOutputFolder.Location = new System.Drawing.Point(142, 175);
+            this.lblOutputFolder.Name = "lblOutputFolder";
+            this.lblOutputFolder.Size = new System.Drawing.Size(292, 13);
+            this.lblOutputFolder.TabIndex = 0;
+            this.lblOutputFolder.Text = "Select the folder where the created installation will be saved:";
             // 
             // lblNoJRE64Found
             // 
@@ -1863,29 +1863,29 @@ namespace Garmevan.ClientDeployment {
             this.rbPlatformIA64.Size = new System.Drawing.Size(104, 24);
             this.rbPlatformIA64.TabIndex = 0;
             // 
-            // radioButton6
+            // rbInstallerUIFeaturesAndFolder
             // 
-            this.radioButton6.AutoSize = true;
-            this.radioButton6.Location = new System.Drawing.Point(0, 0);
-            this.radioButton6.Name = "radioButton6";
-            this.radioButton6.Size = new System.Drawing.Size(203, 17);
-            this.radioButton6.TabIndex = 0;
-            this.radioButton6.TabStop = true;
-            this.radioButton6.Text = "Allow feature and folder customisation";
-            this.radioButton6.UseVisualStyleBackColor = true;
-            this.radioButton6.Visible = false;
-            this.radioButton6.Click += new System.EventHandler(this.radioButton7_Click);
+            this.rbInstallerUIFeaturesAndFolder.AutoSize = true;
+            this.rbInstallerUIFeaturesAndFolder.Location = new System.Drawing.Point(0, 0);
+            this.rbInstallerUIFeaturesAndFolder.Name = "rbInstallerUIFeaturesAndFolder";
+            this.rbInstallerUIFeaturesAndFolder.Size = new System.Drawing.Size(203, 17);
+            this.rbInstallerUIFeaturesAndFolder.TabIndex = 0;
+            this.rbInstallerUIFeaturesAndFolder.TabStop = true;
+            this.rbInstallerUIFeaturesAndFolder.Text = "Allow feature and folder customisation";
+            this.rbInstallerUIFeaturesAndFolder.UseVisualStyleBackColor = true;
+            this.rbInstallerUIFeaturesAndFolder.Visible = false;
+            this.rbInstallerUIFeaturesAndFolder.Click += new System.EventHandler(this.installerUI_Click);
             // 
             // wpMiscellaneous
             // 
             this.wpMiscellaneous.Controls.Add(this.label23);
-            this.wpMiscellaneous.Controls.Add(this.label22);
-            this.wpMiscellaneous.Controls.Add(this.label21);
-            this.wpMiscellaneous.Controls.Add(this.label3);
-            this.wpMiscellaneous.Controls.Add(this.checkBox13);
-            this.wpMiscellaneous.Controls.Add(this.checkBox14);
+            this.wpMiscellaneous.Controls.Add(this.lblCRLChecking);
+            this.wpMiscellaneous.Controls.Add(this.lblUseDialup);
+            this.wpMiscellaneous.Controls.Add(this.lblIncludeJRE);
+            this.wpMiscellaneous.Controls.Add(this.cbConfirmPassword);
+            this.wpMiscellaneous.Controls.Add(this.cbCRLChecking);
             this.wpMiscellaneous.Controls.Add(this.cbIncludeJRE);
-            this.wpMiscellaneous.Controls.Add(this.checkBox15);
+            this.wpMiscellaneous.Controls.Add(this.cbUseDialup);
             this.wpMiscellaneous.DataBindings.Add(new System.Windows.Forms.Binding("Visible", this.settingsBindingSource, "ShowAdvancedOptions", true));
             this.wpMiscellaneous.LeftPanelBackColor = System.Drawing.SystemColors.Desktop;
             this.wpMiscellaneous.Name = "wpMiscellaneous";
@@ -1901,55 +1901,55 @@ namespace Garmevan.ClientDeployment {
             this.label23.Size = new System.Drawing.Size(384, 50);
             this.label23.TabIndex = 4;
             // 
-            // label22
+            // lblCRLChecking
             // 
-            this.label22.Location = new System.Drawing.Point(159, 226);
-            this.label22.Name = "label22";
-            this.label22.Size = new System.Drawing.Size(384, 50);
-            this.label22.TabIndex = 4;
-            this.label22.Text = "A Certificate Revocation List contains a list of security certificates that have " +
+            this.lblCRLChecking.Location = new System.Drawing.Point(159, 226);
+            this.lblCRLChecking.Name = "lblCRLChecking";
+            this.lblCRLChecking.Size = new System.Drawing.Size(384, 50);
+            this.lblCRLChecking.TabIndex = 4;
+            this.lblCRLChecking.Text = "A Certificate Revocation List contains a list of security certificates that have " +
     "been revoked. The AccountServer has to be configured to serve CRL\'s. ";
             // 
-            // label21
+            // lblUseDialup
             // 
-            this.label21.Location = new System.Drawing.Point(159, 156);
-            this.label21.Name = "label21";
-            this.label21.Size = new System.Drawing.Size(384, 50);
-            this.label21.TabIndex = 4;
-            this.label21.Text = "If this option is disabled, the Backup Client will be assumed to have always-on I" +
+            this.lblUseDialup.Location = new System.Drawing.Point(159, 156);
+            this.lblUseDialup.Name = "lblUseDialup";
+            this.lblUseDialup.Size = new System.Drawing.Size(384, 50);
+            this.lblUseDialup.TabIndex = 4;
+            this.lblUseDialup.Text = "If this option is disabled, the Backup Client will be assumed to have always-on I" +
     "nternet access (such as in a LAN environment).";
             // 
-            // label3
+            // lblIncludeJRE
             // 
-            this.label3.Location = new System.Drawing.Point(159, 86);
-            this.label3.Name = "label3";
-            this.label3.Size = new System.Drawing.Size(384, 50);
-            this.label3.TabIndex = 4;
-            this.label3.Text = "Because the Backup Client is written in Java, the Java Runtime Environment needs" +
+            this.lblIncludeJRE.Location = new System.Drawing.Point(159, 86);
+            this.lblIncludeJRE.Name = "lblIncludeJRE";
+            this.lblIncludeJRE.Size = new System.Drawing.Size(384, 50);
+            this.lblIncludeJRE.TabIndex = 4;
+            this.lblIncludeJRE.Text = "Because the Backup Client is written in Java, the Java Runtime Environment needs" +
     " to be installed with the software if it is not already installed on the Backup" +
     " Client PC.";
             // 
-            // checkBox13
+            // cbConfirmPassword
             // 
-            this.checkBox13.AutoSize = true;
-            this.checkBox13.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.deploymentBindingSource, "ConfirmPassword", true));
-            this.checkBox13.Location = new System.Drawing.Point(142, 278);
-            this.checkBox13.Name = "checkBox13";
-            this.checkBox13.Size = new System.Drawing.Size(352, 17);
-            this.checkBox13.TabIndex = 3;
-            this.checkBox13.Text = "Show a password confirmation box when creating a Backup Account";
-            this.checkBox13.UseVisualStyleBackColor = true;
+            this.cbConfirmPassword.AutoSize = true;
+            this.cbConfirmPassword.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.deploymentBindingSource, "ConfirmPassword", true));
+            this.cbConfirmPassword.Location = new System.Drawing.Point(142, 278);
+            this.cbConfirmPassword.Name = "cbConfirmPassword";
+            this.cbConfirmPassword.Size = new System.Drawing.Size(352, 17);
+            this.cbConfirmPassword.TabIndex = 3;
+            this.cbConfirmPassword.Text = "Show a password confirmation box when creating a Backup Account";
+            this.cbConfirmPassword.UseVisualStyleBackColor = true;
             // 
-            // checkBox14
+            // cbCRLChecking
             // 
-            this.checkBox14.AutoSize = true;
-            this.checkBox14.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.deploymentBindingSource, "CRLCheckingEnabled", true));
-            this.checkBox14.Location = new System.Drawing.Point(142, 208);
-            this.checkBox14.Name = "checkBox14";
-            this.checkBox14.Size = new System.Drawing.Size(130, 17);
-            this.checkBox14.TabIndex = 2;
-            this.checkBox14.Text = "Enable CRL checking";
-            this.checkBox14.UseVisualStyleBackColor = true;
+            this.cbCRLChecking.AutoSize = true;
+            this.cbCRLChecking.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.deploymentBindingSource, "CRLCheckingEnabled", true));
+            this.cbCRLChecking.Location = new System.Drawing.Point(142, 208);
+            this.cbCRLChecking.Name = "cbCRLChecking";
+            this.cbCRLChecking.Size = new System.Drawing.Size(130, 17);
+            this.cbCRLChecking.TabIndex = 2;
+            this.cbCRLChecking.Text = "Enable CRL checking";
+            this.cbCRLChecking.UseVisualStyleBackColor = true;
             // 
             // cbIncludeJRE
             // 
@@ -1962,16 +1962,16 @@ namespace Garmevan.ClientDeployment {
             this.cbIncludeJRE.Text = "Include the Java Runtime Environment (JRE)";
             this.cbIncludeJRE.UseVisualStyleBackColor = true;
             // 
-            // checkBox15
+            // cbUseDialup
             // 
-            this.checkBox15.AutoSize = true;
-            this.checkBox15.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.deploymentBindingSource, "UseDialup", true));
-            this.checkBox15.Location = new System.Drawing.Point(142, 138);
-            this.checkBox15.Name = "checkBox15";
-            this.checkBox15.Size = new System.Drawing.Size(308, 17);
-            this.checkBox15.TabIndex = 1;
-            this.checkBox15.Text = "Backup Client will use dial-up networking for internet access";
-            this.checkBox15.UseVisualStyleBackColor = true;
+            this.cbUseDialup.AutoSize = true;
+            this.cbUseDialup.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.deploymentBindingSource, "UseDialup", true));
+            this.cbUseDialup.Location = new System.Drawing.Point(142, 138);
+            this.cbUseDialup.Name = "cbUseDialup";
+            this.cbUseDialup.Size = new System.Drawing.Size(308, 17);
+            this.cbUseDialup.TabIndex = 1;
+            this.cbUseDialup.Text = "Backup Client will use dial-up networking for internet access";
+            this.cbUseDialup.UseVisualStyleBackColor = true;
             // 
             // dlgOutputFolder
             // 
@@ -2033,11 +2033,11 @@ namespace Garmevan.ClientDeployment {
             this.wpWelcome.PerformLayout();
             this.panelTypes.ResumeLayout(false);
             this.panelTypes.PerformLayout();
-            this.panel2.ResumeLayout(false);
-            this.panel2.PerformLayout();
+            this.pnlPlatform.ResumeLayout(false);
+            this.pnlPlatform.PerformLayout();
             this.wpStoragePlatform.ResumeLayout(false);
-            this.flowLayoutPanel1.ResumeLayout(false);
-            this.flowLayoutPanel1.PerformLayout();
+            this.flowStoragePlatform.ResumeLayout(false);
+            this.flowStoragePlatform.PerformLayout();
             this.pnlStoragePlatform.ResumeLayout(false);
             this.pnlStoragePlatform.PerformLayout();
             this.pnlAccountCreateOptions.ResumeLayout(false);
@@ -2056,11 +2056,11 @@ namespace Garmevan.ClientDeployment {
             this.wpExclusions.PerformLayout();
             this.wpRestrictions.ResumeLayout(false);
             this.wpRestrictions.PerformLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.numericUpDown1)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numMaxSnoozeCount)).EndInit();
             this.wpInstaller.ResumeLayout(false);
             this.wpInstaller.PerformLayout();
-            this.panel1.ResumeLayout(false);
-            this.panel1.PerformLayout();
+            this.pnlInstallerUI.ResumeLayout(false);
+            this.pnlInstallerUI.PerformLayout();
             this.wpOptimisation.ResumeLayout(false);
             this.wpOptimisation.PerformLayout();
             this.panelBUType.ResumeLayout(false);

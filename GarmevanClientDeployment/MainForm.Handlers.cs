@@ -302,7 +302,7 @@ namespace Garmevan.ClientDeployment
 
 		#region Change event handlers
 
-		private void button2_Click(object sender, EventArgs e)
+		private void btnAddFolder_Click(object sender, EventArgs e)
 		{
             if (dlgAddFolder.ShowDialog(this) == DialogResult.OK)
             {
@@ -324,7 +324,7 @@ namespace Garmevan.ClientDeployment
             }
 		}
 
-		private void button3_Click(object sender, EventArgs e)
+		private void btnAddFiles_Click(object sender, EventArgs e)
 		{
 			if (dlgAddFiles.ShowDialog(this) == DialogResult.OK)
 			{
@@ -439,7 +439,7 @@ namespace Garmevan.ClientDeployment
 			}
 		}
 
-        private void linkLabel2_LinkClicked_1(object sender, LinkLabelLinkClickedEventArgs e)
+        private void linkResetToDefaults_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             CurrentDeployment = new Deployment(true);
             CurrentDeployment.ExclusionCutOffDateEnabled = false; 
@@ -503,24 +503,24 @@ namespace Garmevan.ClientDeployment
             }
         }
 
-		private void button4_Click(object sender, EventArgs e)
+		private void addSelection_Click(object sender, EventArgs e)
 		{
 
-            dlgAddSelection a = new dlgAddSelection();
+            dlgAddSelection dialog = new dlgAddSelection();
 
-            a.comboBox2.Items.Clear();
-            a.comboBox2.Items.Add("[All Files]");
+            dialog.cmbFilter.Items.Clear();
+            dialog.cmbFilter.Items.Add("[All Files]");
             
 
                
-                foreach (String fil in CurrentDeployment.Filters)
+                foreach (String filter in CurrentDeployment.Filters)
                 {
                    
                     // Filters are "name=..." strings, and only the name before the first '=' is
                     // offered. Entries without '=', or starting with it, are left out.
-                    int ind = fil.IndexOf('=');
-                    if (ind > 0)
-                        a.comboBox2.Items.Add(fil.Substring(0, ind));
+                    int index = filter.IndexOf('=');
+                    if (index > 0)
+                        dialog.cmbFilter.Items.Add(filter.Substring(0, index));
                    
                     }
 
@@ -528,10 +528,10 @@ namespace Garmevan.ClientDeployment
             
 
 
-                if (a.ShowDialog() == DialogResult.OK)
+                if (dialog.ShowDialog() == DialogResult.OK)
                 {
                   
-                    lbInitialSelection.Items.Add(a.comboBox1.Text + a.textBox4.Text + "=" + a.comboBox2.Text);
+                    lbInitialSelection.Items.Add(dialog.cmbDrive.Text + dialog.txtPath.Text + "=" + dialog.cmbFilter.Text);
                     ArrayList list = new ArrayList(lbInitialSelection.Items);
                       CurrentDeployment.InitialSelection =(string[]) list.ToArray(typeof(string));
                   
@@ -539,7 +539,7 @@ namespace Garmevan.ClientDeployment
 
 		}
 
-		private void toolStripMenuItem1_Click(object sender, EventArgs e)
+		private void removeSelection_Click(object sender, EventArgs e)
 		{
             try
             {
@@ -559,21 +559,21 @@ namespace Garmevan.ClientDeployment
             catch { }
 		}
 
-		private void button6_Click(object sender, EventArgs e)
+		private void editSelection_Click(object sender, EventArgs e)
 		{
             if (lbInitialSelection.SelectedIndex == -1)
                 return;
-            dlgAddSelection a = new dlgAddSelection();
+            dlgAddSelection dialog = new dlgAddSelection();
 
-            a.comboBox2.Items.Clear();
-            a.comboBox2.Items.Add("[All Files]");
+            dialog.cmbFilter.Items.Clear();
+            dialog.cmbFilter.Items.Add("[All Files]");
 
-            foreach (String fil in CurrentDeployment.Filters)
+            foreach (String filter in CurrentDeployment.Filters)
             {
 
-                int ind = fil.IndexOf('=');
-                if (ind > 0)
-                    a.comboBox2.Items.Add(fil.Substring(0, ind));
+                int index = filter.IndexOf('=');
+                if (index > 0)
+                    dialog.cmbFilter.Items.Add(filter.Substring(0, index));
 
             }
 
@@ -581,34 +581,34 @@ namespace Garmevan.ClientDeployment
 
 
 
-            String itm= lbInitialSelection.Items[lbInitialSelection.SelectedIndex].ToString();
+            String item= lbInitialSelection.Items[lbInitialSelection.SelectedIndex].ToString();
             try
             {
-                // The text up to and including the first backslash goes to comboBox1, the text
-                // between it and the first '=' goes to textBox4, and the rest goes to comboBox2.
+                // The text up to and including the first backslash goes to cmbDrive, the text
+                // between it and the first '=' goes to txtPath, and the rest goes to cmbFilter.
                 // "C:\Docs=[All Files]" gives "C:\", "Docs" and "[All Files]". With no backslash,
-                // comboBox1 is left empty.
-                int length = itm.IndexOf('\\');
-                a.comboBox1.Text = itm.Substring(0, length + 1);
-                a.textBox4.Text = itm.Substring(length + 1, itm.IndexOf('=') - length - 1);
-                a.comboBox2.Text = itm.Substring(itm.IndexOf('=') + 1, itm.Length - itm.IndexOf('=') - 1);
+                // cmbDrive is left empty.
+                int backslash = item.IndexOf('\\');
+                dialog.cmbDrive.Text = item.Substring(0, backslash + 1);
+                dialog.txtPath.Text = item.Substring(backslash + 1, item.IndexOf('=') - backslash - 1);
+                dialog.cmbFilter.Text = item.Substring(item.IndexOf('=') + 1, item.Length - item.IndexOf('=') - 1);
 
             }
             catch { }
 
-            if (a.ShowDialog() == DialogResult.OK)
+            if (dialog.ShowDialog() == DialogResult.OK)
             {
 
-                // Uses the same "prefix + path = filter" format as button4_Click, so the parse
+                // Uses the same "prefix + path = filter" format as addSelection_Click, so the parse
                 // above can read it back.
-                lbInitialSelection.Items[lbInitialSelection.SelectedIndex] = a.comboBox1.Text + a.textBox4.Text + "=" + a.comboBox2.Text;
+                lbInitialSelection.Items[lbInitialSelection.SelectedIndex] = dialog.cmbDrive.Text + dialog.txtPath.Text + "=" + dialog.cmbFilter.Text;
                 CurrentDeployment.InitialSelection[lbInitialSelection.SelectedIndex] = lbInitialSelection.Items[lbInitialSelection.SelectedIndex].ToString();
             }
 		}
 
 
 
-		private void radioButton7_Click(object sender, EventArgs e)
+		private void installerUI_Click(object sender, EventArgs e)
 		{
             Validate();
 		}
@@ -619,7 +619,7 @@ namespace Garmevan.ClientDeployment
 
         }
 
-        private void linkLabel1_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        private void linkLoadSettings_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
 
         }
@@ -753,7 +753,7 @@ namespace Garmevan.ClientDeployment
                 if (Wizard.ButtonCancel.Text == Resources.Close)
                 {
                     // if they are building still, should warn them they are stopping the deployment
-                    if( bw.IsBusy )
+                    if( downloadThread.IsBusy )
                     {
                         if (MessageBox.Show(Resources.Are_you_sure_you_want_to_cancel_the_wizard_, Resources.Confirm, MessageBoxButtons.YesNo) == DialogResult.Yes)
                             confirmedClose = true;

@@ -33,7 +33,7 @@ namespace Garmevan.ClientDeployment
         private string msiFileName;
         private int brandCompatibilityVersion;
         private string javaCompatibility;
-        BackgroundWorker bw = new BackgroundWorker();
+        BackgroundWorker downloadThread = new BackgroundWorker();
         BackgroundWorker buildThread = new BackgroundWorker();
 
         public Dictionary<String, String> Brands = new Dictionary<String, String>();
@@ -49,7 +49,7 @@ namespace Garmevan.ClientDeployment
         private System.Windows.Forms.ComboBox cmbBrandType;
         private System.Windows.Forms.RadioButton rbClientTypeSE;
         private System.Windows.Forms.RadioButton rbClientTypeDL;
-        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.Label lblSelectLicence;
         private System.Windows.Forms.TextBox edtAccountCreateKey;
         private System.Windows.Forms.Label lblNameServer;
         private System.Windows.Forms.TextBox edtNameServer;
@@ -61,27 +61,27 @@ namespace Garmevan.ClientDeployment
         private WizardBase.IntermediateStep wpFilters;
         private WizardBase.IntermediateStep wpRestrictions;
         private WizardBase.IntermediateStep wpAdditionalFiles;
-        private System.Windows.Forms.CheckBox checkBox2;
+        private System.Windows.Forms.CheckBox cbAutoBackup;
         private System.Windows.Forms.DateTimePicker cmbAutoBackupTime;
-        private System.Windows.Forms.RadioButton radioButton3;
-        private System.Windows.Forms.RadioButton radioButton2;
-        private System.Windows.Forms.RadioButton radioButton1;
+        private System.Windows.Forms.RadioButton rbDontWarn;
+        private System.Windows.Forms.RadioButton rbWarnImmediately;
+        private System.Windows.Forms.RadioButton rbWarnAfter4Days;
         private System.Windows.Forms.BindingSource deploymentBindingSource;
         private System.Windows.Forms.BindingSource proxyTypeNamesBindingSource;
-        private System.Windows.Forms.CheckBox checkBox3;
-        private System.Windows.Forms.CheckBox checkBox6;
-        private System.Windows.Forms.CheckBox checkBox7;
-        private System.Windows.Forms.CheckBox checkBox8;
-        private System.Windows.Forms.NumericUpDown numericUpDown1;
-        private System.Windows.Forms.Label label9;
-        private System.Windows.Forms.Label label8;
-        private System.Windows.Forms.CheckBox checkBox10;
-        private System.Windows.Forms.CheckBox checkBox9;
-        private System.Windows.Forms.Label label10;
-        private System.Windows.Forms.Button button1;
+        private System.Windows.Forms.CheckBox cbRestrictAccountSettingsChange;
+        private System.Windows.Forms.CheckBox cbRestrictSelectionChange;
+        private System.Windows.Forms.CheckBox cbRestrictScheduleChange;
+        private System.Windows.Forms.CheckBox cbRestrictBackupCancel;
+        private System.Windows.Forms.NumericUpDown numMaxSnoozeCount;
+        private System.Windows.Forms.Label lblSnoozeTimes;
+        private System.Windows.Forms.Label lblMaxSnoozeCount;
+        private System.Windows.Forms.CheckBox cbRestrictPasswordChange;
+        private System.Windows.Forms.CheckBox cbRestrictProgramOptionsChange;
+        private System.Windows.Forms.Label lblOutputFolder;
+        private System.Windows.Forms.Button btnBrowseOutputFolder;
         private System.Windows.Forms.TextBox tbOutputFolder;
         private System.Windows.Forms.FolderBrowserDialog dlgOutputFolder;
-        private System.Windows.Forms.LinkLabel linkLabel1;
+        private System.Windows.Forms.LinkLabel linkLoadSettings;
         private System.Windows.Forms.LinkLabel lblSaveSettings;
         private System.Windows.Forms.SaveFileDialog dlgFileSave;
         private System.Windows.Forms.FolderBrowserDialog dlgAddFolder;
@@ -95,10 +95,10 @@ namespace Garmevan.ClientDeployment
         private System.Windows.Forms.RadioButton rbPlatformIA64;
         private System.Windows.Forms.RadioButton rbPlatformX64;
         private System.Windows.Forms.RadioButton rbPlatformX86;
-        private System.Windows.Forms.RadioButton radioButton7;
-        private System.Windows.Forms.RadioButton radioButton4;
-        private System.Windows.Forms.RadioButton radioButton5;
-        private System.Windows.Forms.RadioButton radioButton6;
+        private System.Windows.Forms.RadioButton rbInstallerUINone;
+        private System.Windows.Forms.RadioButton rbInstallerUIMinimal;
+        private System.Windows.Forms.RadioButton rbInstallerUIFolderOnly;
+        private System.Windows.Forms.RadioButton rbInstallerUIFeaturesAndFolder;
         private System.Windows.Forms.RadioButton rbBackupOperator;
         private WizardBase.IntermediateStep wpOptimisation;
         private System.Windows.Forms.Label lblBackupType;
@@ -126,24 +126,24 @@ namespace Garmevan.ClientDeployment
         private ProgressBarEx pBarTS;
         private ProgressBarEx pBarPT;
         private WizardBase.IntermediateStep wpMiscellaneous;
-        private System.Windows.Forms.CheckBox checkBox13;
-        private System.Windows.Forms.CheckBox checkBox14;
-        private System.Windows.Forms.CheckBox checkBox15;
+        private System.Windows.Forms.CheckBox cbConfirmPassword;
+        private System.Windows.Forms.CheckBox cbCRLChecking;
+        private System.Windows.Forms.CheckBox cbUseDialup;
         private System.Windows.Forms.CheckBox cbIncludeJRE;
         private System.Windows.Forms.CheckBox cbGetLatestClientUpdates;
         private System.Windows.Forms.CheckBox cbOpenFolder;
         private System.Windows.Forms.ProgressBar pBar;
-        private System.Windows.Forms.Label label14;
-        private System.Windows.Forms.Label label15;
-        private System.Windows.Forms.Panel panel1;
-        private System.Windows.Forms.Panel panel2;
-        private System.Windows.Forms.Label label17;
-        private System.Windows.Forms.Label label16;
-        private System.Windows.Forms.Label label18;
-        private System.Windows.Forms.Button button3;
-        private System.Windows.Forms.Button button2;
+        private System.Windows.Forms.Label lblSkippedBackups;
+        private System.Windows.Forms.Label lblAllowUser;
+        private System.Windows.Forms.Panel pnlInstallerUI;
+        private System.Windows.Forms.Panel pnlPlatform;
+        private System.Windows.Forms.Label lblPlatform;
+        private System.Windows.Forms.Label lblInstallerUI;
+        private System.Windows.Forms.Label lblFilters;
+        private System.Windows.Forms.Button btnAddFiles;
+        private System.Windows.Forms.Button btnAddFolder;
         private System.Windows.Forms.TextBox txtExtraFiles;
-        private System.Windows.Forms.Label label20;
+        private System.Windows.Forms.Label lblExtraFiles;
         private System.Windows.Forms.Label lblProxyPort;
         private System.Windows.Forms.TextBox txtProxyPort;
         private System.Windows.Forms.Label lblProxyHostName;
@@ -156,49 +156,49 @@ namespace Garmevan.ClientDeployment
         private System.Windows.Forms.Button btnFilterAdd;
         private WizardBase.IntermediateStep wpCustomFields;
         private System.Windows.Forms.TextBox txtCustomFields;
-        private System.Windows.Forms.CheckBox checkBox4;
-        private System.Windows.Forms.Label label3;
+        private System.Windows.Forms.CheckBox cbCustomFields;
+        private System.Windows.Forms.Label lblIncludeJRE;
         private System.Windows.Forms.Label label23;
-        private System.Windows.Forms.Label label22;
-        private System.Windows.Forms.Label label21;
-        private System.Windows.Forms.LinkLabel linkLabel2;
+        private System.Windows.Forms.Label lblCRLChecking;
+        private System.Windows.Forms.Label lblUseDialup;
+        private System.Windows.Forms.LinkLabel linkResetToDefaults;
         private System.Windows.Forms.LinkLabel linkLblLicence;
         private System.Windows.Forms.DataGridViewTextBoxColumn descriptionDataGridViewTextBoxColumn;
         private System.Windows.Forms.DataGridViewTextBoxColumn maskDataGridViewTextBoxColumn;
-        private System.Windows.Forms.CheckBox checkBox5;
-        private System.Windows.Forms.CheckBox checkBox12;
-        private System.Windows.Forms.CheckBox checkBox11;
-        private System.Windows.Forms.Button button4;
+        private System.Windows.Forms.CheckBox cbInitialSelection;
+        private System.Windows.Forms.CheckBox cbExclusionCutOffDate;
+        private System.Windows.Forms.CheckBox cbExclusions;
+        private System.Windows.Forms.Button btnAddSelection;
         private System.Windows.Forms.ListBox lbInitialSelection;
         private System.Windows.Forms.ContextMenuStrip mnuInitSelection;
-        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem1;
-        private System.Windows.Forms.Button button5;
+        private System.Windows.Forms.ToolStripMenuItem removeToolStripMenuItem;
+        private System.Windows.Forms.Button btnRemoveSelection;
         private System.Windows.Forms.OpenFileDialog dlgFileOpen;
-        private System.Windows.Forms.Button button6;
+        private System.Windows.Forms.Button btnEditSelection;
         private System.Windows.Forms.ToolStripMenuItem editToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem addToolStripMenuItem;
-        private System.Windows.Forms.Label label11;
+        private System.Windows.Forms.Label lblPropertyOverrides;
         private System.Windows.Forms.Label labelCustomSettings;
         private System.Windows.Forms.Label labelWarning;
         private System.Windows.Forms.Label labelWarningTxt;
         private System.Windows.Forms.TextBox txtCustomSettings;
-        private System.Windows.Forms.TextBox textBox2;
+        private System.Windows.Forms.TextBox txtPropertyOverrides;
         private System.Windows.Forms.CheckBox cbShowAdvancedOptions;
         private System.Windows.Forms.ToolTip toolTipInvalidNameServer;
         private System.Windows.Forms.ComboBox cmbAccountNameDefault;
         private System.Windows.Forms.Label lblAccountNameDefault;
         private System.Windows.Forms.BindingSource settingsBindingSource;
-        private System.Windows.Forms.Label label19;
-        private System.Windows.Forms.FlowLayoutPanel flowLayoutPanel1;
+        private System.Windows.Forms.Label lblCustomFields;
+        private System.Windows.Forms.FlowLayoutPanel flowStoragePlatform;
         private System.Windows.Forms.Panel pnlAccountCreateOptions;
         private System.Windows.Forms.Panel pnlProxySettings;
         private System.Windows.Forms.Panel pnlStoragePlatform;
-        private System.Windows.Forms.Panel panel3;
+        private System.Windows.Forms.Panel pnlProxySeparator;
         private System.Windows.Forms.CheckBox chkDisplayLicence;
-        private System.Windows.Forms.Label label2;
+        private System.Windows.Forms.Label lblLocale;
         private System.Windows.Forms.ComboBox cmbLocale;
         private System.Windows.Forms.ComboBox cmbClientLocale;
-        private System.Windows.Forms.Label label4;
+        private System.Windows.Forms.Label lblClientLocale;
         private System.Windows.Forms.ToolTip toolTipInvalidOutputFolder;
         private System.Windows.Forms.RadioButton rbClientTypeESE;
         private System.Windows.Forms.Label labelTypeNote;
@@ -548,17 +548,17 @@ namespace Garmevan.ClientDeployment
             }
 
             setOptimisationSummary();
-            bw.WorkerSupportsCancellation = true;
+            downloadThread.WorkerSupportsCancellation = true;
 
-            bw.WorkerReportsProgress = true;
+            downloadThread.WorkerReportsProgress = true;
 
-            bw.DoWork += bw_DoWork;
-            bw.ProgressChanged += bw_ProgressChanged;
-            bw.RunWorkerCompleted += bw_RunWorkerCompleted;
+            downloadThread.DoWork += downloadThread_DoWork;
+            downloadThread.ProgressChanged += downloadThread_ProgressChanged;
+            downloadThread.RunWorkerCompleted += downloadThread_RunWorkerCompleted;
 
             buildThread.WorkerSupportsCancellation = true;
-            buildThread.DoWork += bt_DoWork;
-            buildThread.RunWorkerCompleted += bt_RunWorkerCompleted;
+            buildThread.DoWork += buildThread_DoWork;
+            buildThread.RunWorkerCompleted += buildThread_RunWorkerCompleted;
         }
 
         private void remapDisabledInstallerUIRadioButton()
@@ -666,7 +666,7 @@ namespace Garmevan.ClientDeployment
             return bitmap;
         }
         #endregion        
-        private void button1_Click(object sender, EventArgs e)
+        private void btnBrowseOutputFolder_Click(object sender, EventArgs e)
         {
             dlgOutputFolder.SelectedPath = tbOutputFolder.Text;
             if (dlgOutputFolder.ShowDialog() == DialogResult.OK)

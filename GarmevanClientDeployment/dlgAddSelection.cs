@@ -10,9 +10,9 @@ namespace Garmevan.ClientDeployment
     /// </summary>
     public class dlgAddSelection : Form
     {
-        public ComboBox comboBox1 = new ComboBox { Location = new Point(100, 12), Width = 60 };
-        public TextBox textBox4 = new TextBox { Location = new Point(166, 12), Width = 200 };
-        public ComboBox comboBox2 = new ComboBox { Location = new Point(100, 44), Width = 266 };
+        public ComboBox cmbDrive = new ComboBox { Location = new Point(100, 12), Width = 60 };
+        public TextBox txtPath = new TextBox { Location = new Point(166, 12), Width = 200 };
+        public ComboBox cmbFilter = new ComboBox { Location = new Point(100, 44), Width = 266 };
         public Button OK = new Button { Text = "OK", DialogResult = DialogResult.OK, Location = new Point(210, 80) };
         public Button Cancel = new Button { Text = "Cancel", DialogResult = DialogResult.Cancel, Location = new Point(291, 80) };
 
@@ -24,12 +24,12 @@ namespace Garmevan.ClientDeployment
             StartPosition = FormStartPosition.CenterParent;
             MaximizeBox = MinimizeBox = false;
             for (char drive = 'C'; drive <= 'Z'; drive++)
-                comboBox1.Items.Add(drive + ":\\");
-            comboBox1.Text = "C:\\";
+                cmbDrive.Items.Add(drive + ":\\");
+            cmbDrive.Text = "C:\\";
             Controls.AddRange(new Control[]
             {
-                new Label { Text = "Folder:", Location = new Point(12, 15), AutoSize = true }, comboBox1, textBox4,
-                new Label { Text = "Filter:", Location = new Point(12, 47), AutoSize = true }, comboBox2, OK, Cancel
+                new Label { Text = "Folder:", Location = new Point(12, 15), AutoSize = true }, cmbDrive, txtPath,
+                new Label { Text = "Filter:", Location = new Point(12, 47), AutoSize = true }, cmbFilter, OK, Cancel
             });
             AcceptButton = OK;
             CancelButton = Cancel;
@@ -38,8 +38,8 @@ namespace Garmevan.ClientDeployment
         protected override void OnLoad(EventArgs e)
         {
             // A new selection starts with the first filter, [All Files].
-            if (comboBox2.Text.Length == 0 && comboBox2.Items.Count > 0)
-                comboBox2.SelectedIndex = 0;
+            if (cmbFilter.Text.Length == 0 && cmbFilter.Items.Count > 0)
+                cmbFilter.SelectedIndex = 0;
             base.OnLoad(e);
         }
     }

@@ -106,7 +106,7 @@ public class DownloadTests : IClassFixture<AccountServer>, IDisposable
         return WizardTests.Answering(DialogResult.OK, () =>
         {
             Wizard.ButtonFinish.PerformClick();
-            var download = TestUtil.Field<BackgroundWorker>(form, "bw");
+            var download = TestUtil.Field<BackgroundWorker>(form, "downloadThread");
             var build = TestUtil.Field<BackgroundWorker>(form, "buildThread");
             for (int i = 0; i < 600 && (download.IsBusy || build.IsBusy || i < 5); i++)
             {

@@ -231,13 +231,13 @@ public class WizardTests : IDisposable
         Assert.StartsWith("There was a problem loading the file: ", warning);
         Assert.Same(before, form.CurrentDeployment);
 
-        TestUtil.Field<LinkLabel>(form, "linkLabel2").Links[0].Enabled = true;
-        TestUtil.Call(form, "linkLabel2_LinkClicked_1", null, null);
+        TestUtil.Field<LinkLabel>(form, "linkResetToDefaults").Links[0].Enabled = true;
+        TestUtil.Call(form, "linkResetToDefaults_LinkClicked", null, null);
         Assert.Empty(form.CurrentDeployment.Exclusions);
         Assert.Equal(Platform.X86, form.CurrentDeployment.OSPlatform);
 
         // A closed, finished run leaves Settings.xml and Deployment.xml for the next run.
-        TestUtil.Field<CheckBox>(form, "checkBox11").Checked = true;
+        TestUtil.Field<CheckBox>(form, "cbExclusions").Checked = true;
         Assert.True(form.CurrentDeployment.ExclusionsEnabled);
         Settings.Instance.LastSavedFileName = file;
         TestUtil.Field<WizardControl>(form, "Wizard").ButtonCancel.Text = "Close";
@@ -303,26 +303,26 @@ public class WizardTests : IDisposable
         Assert.True(deployment.ProxyTypeRequiresHost);
         Assert.True(TestUtil.Field<TextBox>(form, "txtProxyHost").Enabled);
 
-        Answering(DialogResult.OK, () => TestUtil.Call(form, "button4_Click", null, null), dialog =>
+        Answering(DialogResult.OK, () => TestUtil.Call(form, "addSelection_Click", null, null), dialog =>
         {
             var add = (dlgAddSelection)dialog;
-            Assert.Equal(new object[] { "[All Files]", "Documents", "Pictures" }, add.comboBox2.Items.Cast<object>());
-            add.comboBox1.Text = "D:\\";
-            add.textBox4.Text = "Work";
-            add.comboBox2.Text = "Documents";
+            Assert.Equal(new object[] { "[All Files]", "Documents", "Pictures" }, add.cmbFilter.Items.Cast<object>());
+            add.cmbDrive.Text = "D:\\";
+            add.txtPath.Text = "Work";
+            add.cmbFilter.Text = "Documents";
         });
         Assert.Equal(new[] { "D:\\Work=Documents" }, deployment.InitialSelection);
         var list = TestUtil.Field<ListBox>(form, "lbInitialSelection");
         list.SelectedIndex = 0;
-        Answering(DialogResult.OK, () => TestUtil.Call(form, "button6_Click", null, null), dialog =>
+        Answering(DialogResult.OK, () => TestUtil.Call(form, "editSelection_Click", null, null), dialog =>
         {
             var edit = (dlgAddSelection)dialog;
-            Assert.Equal("Work", edit.textBox4.Text);
-            edit.textBox4.Text = "Projects";
+            Assert.Equal("Work", edit.txtPath.Text);
+            edit.txtPath.Text = "Projects";
         });
         Assert.Equal(new[] { "D:\\Projects=Documents" }, deployment.InitialSelection);
         list.SelectedIndex = 0;
-        TestUtil.Call(form, "toolStripMenuItem1_Click", null, null);
+        TestUtil.Call(form, "removeSelection_Click", null, null);
         Assert.Empty(deployment.InitialSelection);
 
         deployment.CustomFields = new[] { "Department", "", null, "Cost centre" };
