@@ -27,7 +27,7 @@ namespace Garmevan.ClientDeployment
         /// </summary>
         private void Wizard_CurrentStepIndexChanged(object sender, EventArgs e)
         {
-            ContainerControl controlStep = (ContainerControl)Wizard.WizardSteps[Wizard.CurrentStepIndex];
+            ContainerControl controlStep = Wizard.WizardSteps[Wizard.CurrentStepIndex];
             bool jre64IsAvailable = Jre64IsAvailable();
 
             // reset tool-tip from net name-server
@@ -203,7 +203,7 @@ namespace Garmevan.ClientDeployment
 
         private void lblSaveSettings_Click(object sender, EventArgs e)
         {
-            DialogResult dr = ShowFileSaveDialog();
+            ShowFileSaveDialog();
         }
 
         private DialogResult ShowFileSaveDialog()
@@ -369,10 +369,10 @@ namespace Garmevan.ClientDeployment
         /// </summary>
         private void downloadThread_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            bool Failed = false;
+            bool failed = false;
             if (e.Cancelled)
             {
-                Failed = true;
+                failed = true;
             }
             else if (e.Error != null)
             {
@@ -384,7 +384,7 @@ namespace Garmevan.ClientDeployment
                     Resources.Error, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 UpdateProgressMessage("Download failed. Please try again.");
                 pBar.Visible = false;
-                Failed = true;
+                failed = true;
             }
             else
             {
@@ -399,11 +399,11 @@ namespace Garmevan.ClientDeployment
                 {
                     MessageBox.Show("There was a problem building the MSI: " + e1.Message, Resources.Error, MessageBoxButtons.OK, MessageBoxIcon.Error);
                     Wizard.CancelButtonEnabled = true;
-                    Failed = true;
+                    failed = true;
                 }
             }
 
-            if (Failed)
+            if (failed)
             {
                 UpdateProgressMessage("An error occurred");
                 Wizard.BackButtonEnabled = true;
@@ -524,16 +524,11 @@ namespace Garmevan.ClientDeployment
                         jreCached = updatePath != null || MsiBuilder.GetLatestLegacyJre(cacheFolder, jreFileName, ref filePath, ref updatePath);
                     }
 
-                    if (jreCached)
-                    {
-                        FileInfo fi = new FileInfo(updatePath);
-                    }
-                    else if (File.Exists(Path.Combine(localFolder, jreFileName))) // use local jre bundled in wizard
+                    if (!jreCached && File.Exists(Path.Combine(localFolder, jreFileName))) // use local jre bundled in wizard
                     {
                         MsiBuilder.GetLatestLegacyJre(cacheFolder, jreFileName, ref filePath, ref updatePath);
                         Directory.CreateDirectory(filePath);
                         File.Copy(Path.Combine(localFolder, jreFileName), updatePath);
-                        FileInfo fi = new FileInfo(updatePath);
                         jreCached = true;
                     }
 
@@ -564,8 +559,8 @@ namespace Garmevan.ClientDeployment
             string updateToDeploy = string.Empty;
             if (fileType == downloadType.jreupdates)
             {
-                string ssl = string.IsNullOrEmpty(javaCompatibility) ? "" : "/" + javaCompatibility;
-                uri = serverPath + "Windows/" + (currentDeployment.OSPlatformX86 ? "32" : "64") + ssl;
+                string javaSegment = string.IsNullOrEmpty(javaCompatibility) ? "" : "/" + javaCompatibility;
+                uri = serverPath + "Windows/" + (currentDeployment.OSPlatformX86 ? "32" : "64") + javaSegment;
                 getlatestupdates = CurrentDeployment.GetLatestJRE;
                 updateName = "JRE";
             }
@@ -626,8 +621,8 @@ namespace Garmevan.ClientDeployment
                             updatePath = updatePath.Substring(updatePath.IndexOf('\\', 3) + 1);
                             if (cached)
                             {
-                                Version cachedVersion, remoteVersion;
-                                int retval = CompareServerVersionWithCache(updateToDeploy, updatePath, out cachedVersion, out remoteVersion);
+                                Version platformVersion, cachedVersion;
+                                int retval = CompareServerVersionWithCache(updateToDeploy, updatePath, out platformVersion, out cachedVersion);
                                 // When latest updates are wanted, only an equal version skips the
                                 // download. Otherwise a cached version that is the same or newer
                                 // is used, together with a matching cached client update if one
@@ -640,13 +635,13 @@ namespace Garmevan.ClientDeployment
                                 {
                                     if (fileType == downloadType.clientupdates)
                                     {
-                                        int edition = currentDeployment.IsESE ? currentDeployment.EseProtocolVersion : currentDeployment.SeDlprotocolVersion;
-                                        // A retval of 1 selects the remote version and any other
-                                        // value selects the cached one, so the matching cached
-                                        // client update is looked up for that version.
-                                        Version versionToMatch = (retval == 1) ? remoteVersion : cachedVersion;
+                                        int clientProtocol = currentDeployment.IsESE ? currentDeployment.EseProtocolVersion : currentDeployment.SeDlprotocolVersion;
+                                        // A retval of 1 (the server's version is newer) keeps the
+                                        // cached version; 0 means the two are the same. The matching
+                                        // cached client update is looked up for that version.
+                                        Version versionToMatch = (retval == 1) ? cachedVersion : platformVersion;
                                         string matchingVersion = GetSpecificClientUpdate(
-                                            currentDeployment.BrandId, "windows", currentDeployment.EditionAsString, edition, versionToMatch);
+                                            currentDeployment.BrandId, "windows", currentDeployment.EditionAsString, clientProtocol, versionToMatch);
                                         if (matchingVersion != null)
                                         {
                                             this.updateToDeploy = matchingVersion;
@@ -1025,9 +1020,7 @@ namespace Garmevan.ClientDeployment
                                     // version first.
                                     versionToFilenameList.Sort((x, y) => x.Key.CompareTo(y.Key));
                                     versionToFilenameList.Reverse();
-                                    KeyValuePair<Version, string> first = versionToFilenameList.First();
-                                    string file = first.Value;
-                                    return file;
+                                    return versionToFilenameList.First().Value;
                                 }
                             }
                         }

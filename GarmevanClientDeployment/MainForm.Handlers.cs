@@ -17,7 +17,7 @@ namespace Garmevan.ClientDeployment
     public partial class MainForm : Form
 	{
 
-		#region fields and properties
+		#region Cached client updates and progress
 
         /// <summary>
         /// Returns the first client update zip whose version folder equals platformVersion exactly,
@@ -34,9 +34,9 @@ namespace Garmevan.ClientDeployment
                 return null;
             // ESE looks under "client" folders with no brand subfolder. Other editions look under
             // "java*" folders and then the brand subfolder.
-            string editionFind = edition == "ESE" ? "client" : "java*";
-            string brand2 = edition == "ESE" ? string.Empty : brand;
-            foreach (string folder in Directory.GetDirectories(dataFolder, editionFind))
+            string editionFolders = edition == "ESE" ? "client" : "java*";
+            string brandFolder = edition == "ESE" ? string.Empty : brand;
+            foreach (string folder in Directory.GetDirectories(dataFolder, editionFolders))
             {
                 foreach(string asprotocolFolder in Directory.GetDirectories(Path.Combine(dataFolder,folder)))
                 {
@@ -88,18 +88,18 @@ namespace Garmevan.ClientDeployment
             // which protocol it came from.
             versions.Reverse();
             // get the first compatible version to the version of the brand file/AService
-            foreach (KeyValuePair<Version, string> obj in versions)
+            foreach (KeyValuePair<Version, string> versionFolder in versions)
             {
                 // Only an exact Version match is accepted. Version("5.6") and Version("5.6.0") are
                 // not equal, because their Build values differ (-1 and 0).
-                if (obj.Key != platformVersion)
+                if (versionFolder.Key != platformVersion)
                 
                         continue;
 
                     // With os "windows" and edition "ESE", the pattern is
                     // "ClientUpdate_windows_ESE*.zip".
                     string zipName = string.Format("ClientUpdate_{0}_{1}*.zip", os, edition);
-                    string path = Path.Combine(dataFolder, obj.Value, brand2);
+                    string path = Path.Combine(dataFolder, versionFolder.Value, brandFolder);
                     if (Directory.Exists(path))
                     {
                         string[] clupdates = Directory.GetFiles(path, zipName);
@@ -125,9 +125,9 @@ namespace Garmevan.ClientDeployment
             string dataFolder = Settings.DefaultDataFolder();
             if (!Directory.Exists(dataFolder))
                 return null;
-            string editionFind = edition == "ESE" ? "client" : "java*";
-            string brand2 = edition == "ESE" ? string.Empty : brand;
-            foreach (string folder in Directory.GetDirectories(dataFolder, editionFind))
+            string editionFolders = edition == "ESE" ? "client" : "java*";
+            string brandFolder = edition == "ESE" ? string.Empty : brand;
+            foreach (string folder in Directory.GetDirectories(dataFolder, editionFolders))
             {
                 foreach (string asprotocolFolder in Directory.GetDirectories(Path.Combine(dataFolder, folder)))
                 {
@@ -176,10 +176,10 @@ namespace Garmevan.ClientDeployment
             });
             versions.Reverse();
             // get the first compatible version to the version of the brand file/AService
-            foreach (KeyValuePair<Version, string> obj in versions)
+            foreach (KeyValuePair<Version, string> versionFolder in versions)
             {
                 string zipName = string.Format("ClientUpdate_{0}_{1}*.zip", os, edition);
-                string path = Path.Combine(dataFolder, obj.Value, brand2);
+                string path = Path.Combine(dataFolder, versionFolder.Value, brandFolder);
                 if (Directory.Exists(path))
                 {
                     string[] clupdates = Directory.GetFiles(path, zipName);
@@ -382,7 +382,7 @@ namespace Garmevan.ClientDeployment
 
 		private void Wizard_HelpButtonClick(object sender, EventArgs e)
 		{
-			string stepName = ((Control) Wizard.WizardSteps[Wizard.CurrentStepIndex]).Name;
+			string stepName = Wizard.WizardSteps[Wizard.CurrentStepIndex].Name;
 
 			// wizard panels start "wp" which is not in the help names
 			if (stepName.StartsWith("wp"))

@@ -21,7 +21,7 @@ namespace Garmevan.ClientDeployment
 {
     public partial class MainForm : Form
     {
-        #region Size reference checking
+        #region Minimum versions
         private readonly Version MIN_32BIT_ESE_VERSION = new Version(18, 2);
         #endregion
 

@@ -64,19 +64,19 @@ namespace com.garmevan.console.accountsview
 			ComboChanged(cmbGroup, EventArgs.Empty);
 			cmbGroup.SetSizeRequest(200, 20);
 
-            WrapLabel wlbl = new WrapLabel("Note: All licences allocated to this "+ groupType+ " will be moved to the target Collection.");
-			wlbl.SetAlignment(0f, 1f);
-			table.Attach(wlbl, 0, 2, 2, 3);
+            WrapLabel noteLabel = new WrapLabel("Note: All licences allocated to this "+ groupType+ " will be moved to the target Collection.");
+			noteLabel.SetAlignment(0f, 1f);
+			table.Attach(noteLabel, 0, 2, 2, 3);
 
 			if(hasGroupCert)
 			{
-                WrapLabel wlabel = new WrapLabel("This "+ groupType+ " has a Group Certificate present. By moving this "+ groupType+ " the Group Certificate will be removed including all captured account keys.");
+                WrapLabel certWarningLabel = new WrapLabel("This "+ groupType+ " has a Group Certificate present. By moving this "+ groupType+ " the Group Certificate will be removed including all captured account keys.");
 				// Red marks the warning, because the move removes the group certificate and the
 				// captured account keys.
 				Gdk.Color col = new Gdk.Color(0xFF, 0x00, 0x00);
-				wlabel.ModifyFg(StateType.Normal, col);
-				wlabel.SetAlignment(0f, 1f);
-				table.Attach(wlabel, 0, 2, 3, 4);
+				certWarningLabel.ModifyFg(StateType.Normal, col);
+				certWarningLabel.SetAlignment(0f, 1f);
+				table.Attach(certWarningLabel, 0, 2, 3, 4);
 			}
 		}
 

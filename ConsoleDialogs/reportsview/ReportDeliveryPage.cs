@@ -25,7 +25,7 @@ namespace com.garmevan.console.reportsview
         private ListStore delivStore;
         private TreeView delivTree;
 
-        public ReportDeliveryPage(Wizard wizard) : base("ReportDeliveryPage", stepName, stepDescription, wizard)
+        public ReportDeliveryPage(Wizard wizard) : base(step, stepName, stepDescription, wizard)
         {
         }
 
