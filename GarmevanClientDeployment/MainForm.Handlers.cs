@@ -28,8 +28,8 @@ namespace Garmevan.ClientDeployment
             List<KeyValuePair<Version,string>> versions=new List<KeyValuePair<Version, string>>();
             List<KeyValuePair<int,string>> protocolVersion=new List<KeyValuePair<int, string>>();
             // Get the newest ASprotocol folder if in ASmode
-            
-             string dataFolder = Settings.DefaultDataFolder();
+
+            string dataFolder = Settings.DefaultDataFolder();
             if (!Directory.Exists(dataFolder))
                 return null;
             // ESE looks under "client" folders with no brand subfolder. Other editions look under
@@ -58,9 +58,9 @@ namespace Garmevan.ClientDeployment
             {
                 return x.Key.CompareTo(y.Key);
             });
-             // Sorting ascending and then reversing puts the newest protocol first.
-             protocolVersion.Reverse();
-           
+            // Sorting ascending and then reversing puts the newest protocol first.
+            protocolVersion.Reverse();
+
             // Search for available versions in all ASprotocol Versions and Disregard AService compatibility
             foreach (KeyValuePair<int, string> protocol in protocolVersion)
             {
@@ -93,20 +93,18 @@ namespace Garmevan.ClientDeployment
                 // Only an exact Version match is accepted. Version("5.6") and Version("5.6.0") are
                 // not equal, because their Build values differ (-1 and 0).
                 if (versionFolder.Key != platformVersion)
-                
-                        continue;
+                    continue;
 
-                    // With os "windows" and edition "ESE", the pattern is
-                    // "ClientUpdate_windows_ESE*.zip".
-                    string zipName = string.Format("ClientUpdate_{0}_{1}*.zip", os, edition);
-                    string path = Path.Combine(dataFolder, versionFolder.Value, brandFolder);
-                    if (Directory.Exists(path))
-                    {
-                        string[] clupdates = Directory.GetFiles(path, zipName);
-                        if (clupdates.Any())
-                            return clupdates.First();
-                    }
-                
+                // With os "windows" and edition "ESE", the pattern is
+                // "ClientUpdate_windows_ESE*.zip".
+                string zipName = string.Format("ClientUpdate_{0}_{1}*.zip", os, edition);
+                string path = Path.Combine(dataFolder, versionFolder.Value, brandFolder);
+                if (Directory.Exists(path))
+                {
+                    string[] clupdates = Directory.GetFiles(path, zipName);
+                    if (clupdates.Any())
+                        return clupdates.First();
+                }
             }
 
             return null;
@@ -186,23 +184,22 @@ namespace Garmevan.ClientDeployment
                     if (clupdates.Any())
                         return clupdates.First();
                 }
-
             }
 
             return null;
         }
-       /// <summary>
-       /// Returns 1 when the server version is newer than the cached client update, 0 when a cached
-       /// update matches it, and -1 when nothing is cached or no cached update is old enough. Both
-       /// out values start at 5.0.0 and keep that value on the empty-path return and on the Java
-       /// branch.
-       /// </summary>
-       private int CompareServerVersionWithCache(string latestClientUpdatePath, string relServerPath, out Version platformVersion,out Version cachedVersion)
+        /// <summary>
+        /// Returns 1 when the server version is newer than the cached client update, 0 when a cached
+        /// update matches it, and -1 when nothing is cached or no cached update is old enough. Both
+        /// out values start at 5.0.0 and keep that value on the empty-path return and on the Java
+        /// branch.
+        /// </summary>
+        private int CompareServerVersionWithCache(string latestClientUpdatePath, string relServerPath, out Version platformVersion,out Version cachedVersion)
         {
             platformVersion = new Version(5,0,0);
             cachedVersion = new Version(5,0,0);
-              if (string.IsNullOrEmpty(latestClientUpdatePath))
-                     return -1;
+            if (string.IsNullOrEmpty(latestClientUpdatePath))
+                return -1;
             string version;
             // Brand and client paths carry the version in the file name. Everything else goes by
             // folder position further down.
@@ -218,8 +215,6 @@ namespace Garmevan.ClientDeployment
                 cachedVersion = new Version(version);
                 if (platformVersion > cachedVersion)
                 {
-                  
-
                     return 1;
                 }
                 if (platformVersion < cachedVersion)
@@ -235,32 +230,27 @@ namespace Garmevan.ClientDeployment
                         version = nameParts.First(part => part.StartsWith("v")).Substring(1);
                         // found a version!
                         cachedVersion = new Version(version);
-                         // The fallback replaces cachedVersion, so the caller sees the version
-                         // that was actually chosen.
-                         if (platformVersion > cachedVersion)
+                        // The fallback replaces cachedVersion, so the caller sees the version
+                        // that was actually chosen.
+                        if (platformVersion > cachedVersion)
                         {
-
-
                             return 1;
                         }
                         else if (platformVersion == cachedVersion)
                         {
-
-
                             return 0;
                         }
                     }
-                    
+
                     // Reached when no fallback exists or the fallback's zip is still newer than
                     // the platform.
                     return -1;
                 }
-               
+
                 return 0;
             }
             else
             {
-                
                 // Element 2 of the relative server path is taken as the version folder.
                 Version platformVersion2 = new Version(relServerPath.Split('\\')[2]); // Retrieve version from path 5.5.X or 5.6.X
                 // Cuts the cached path at the first "Java" (any case). The layout
@@ -268,14 +258,10 @@ namespace Garmevan.ClientDeployment
                 Version cachedVersion2 = new Version(latestClientUpdatePath.Substring(latestClientUpdatePath.IndexOf("Java", StringComparison.OrdinalIgnoreCase)).Split('\\', '/')[2]);
                 if (platformVersion2 > cachedVersion2)
                 {
-
-
                     return 1;
                 }
                 if (platformVersion2 == cachedVersion2)
                 {
-
-
                     return 0;
                 }
             }
@@ -310,17 +296,15 @@ namespace Garmevan.ClientDeployment
                 // read.
                 Validate();
                 List<String> list = new List<string>(CurrentDeployment.ExtraFiles);
-                
-                    // The duplicate check is an ordinal, case-sensitive string comparison.
-                    if (!list.Contains(dlgAddFolder.SelectedPath))
-                    {
-                        list.Add(dlgAddFolder.SelectedPath);
-                        // A new array is assigned so the change goes through the ExtraFiles
-                        // setter.
-                        CurrentDeployment.ExtraFiles = list.ToArray();
-                        Validate();
-                    }
-                
+                // The duplicate check is an ordinal, case-sensitive string comparison.
+                if (!list.Contains(dlgAddFolder.SelectedPath))
+                {
+                    list.Add(dlgAddFolder.SelectedPath);
+                    // A new array is assigned so the change goes through the ExtraFiles
+                    // setter.
+                    CurrentDeployment.ExtraFiles = list.ToArray();
+                    Validate();
+                }
             }
 		}
 
@@ -505,38 +489,26 @@ namespace Garmevan.ClientDeployment
 
 		private void addSelection_Click(object sender, EventArgs e)
 		{
-
             dlgAddSelection dialog = new dlgAddSelection();
 
             dialog.cmbFilter.Items.Clear();
             dialog.cmbFilter.Items.Add("[All Files]");
-            
 
-               
-                foreach (String filter in CurrentDeployment.Filters)
-                {
-                   
-                    // Filters are "name=..." strings, and only the name before the first '=' is
-                    // offered. Entries without '=', or starting with it, are left out.
-                    int index = filter.IndexOf('=');
-                    if (index > 0)
-                        dialog.cmbFilter.Items.Add(filter.Substring(0, index));
-                   
-                    }
+            foreach (String filter in CurrentDeployment.Filters)
+            {
+                // Filters are "name=..." strings, and only the name before the first '=' is
+                // offered. Entries without '=', or starting with it, are left out.
+                int index = filter.IndexOf('=');
+                if (index > 0)
+                    dialog.cmbFilter.Items.Add(filter.Substring(0, index));
+            }
 
-            
-            
-
-
-                if (dialog.ShowDialog() == DialogResult.OK)
-                {
-                  
-                    lbInitialSelection.Items.Add(dialog.cmbDrive.Text + dialog.txtPath.Text + "=" + dialog.cmbFilter.Text);
-                    ArrayList list = new ArrayList(lbInitialSelection.Items);
-                      CurrentDeployment.InitialSelection =(string[]) list.ToArray(typeof(string));
-                  
-                }
-
+            if (dialog.ShowDialog() == DialogResult.OK)
+            {
+                lbInitialSelection.Items.Add(dialog.cmbDrive.Text + dialog.txtPath.Text + "=" + dialog.cmbFilter.Text);
+                ArrayList list = new ArrayList(lbInitialSelection.Items);
+                CurrentDeployment.InitialSelection = (string[]) list.ToArray(typeof(string));
+            }
 		}
 
 		private void removeSelection_Click(object sender, EventArgs e)
@@ -547,9 +519,7 @@ namespace Garmevan.ClientDeployment
                 // removal.
                 while (lbInitialSelection.SelectedIndices.Count != 0)
                 {
-
-                        lbInitialSelection.Items.RemoveAt(lbInitialSelection.SelectedIndices[0]);
-                  
+                    lbInitialSelection.Items.RemoveAt(lbInitialSelection.SelectedIndices[0]);
                 }
 
                 // The model array is rebuilt from the list box, so the two stay in the same order.
@@ -570,18 +540,12 @@ namespace Garmevan.ClientDeployment
 
             foreach (String filter in CurrentDeployment.Filters)
             {
-
                 int index = filter.IndexOf('=');
                 if (index > 0)
                     dialog.cmbFilter.Items.Add(filter.Substring(0, index));
-
             }
 
-
-
-
-
-            String item= lbInitialSelection.Items[lbInitialSelection.SelectedIndex].ToString();
+            String item = lbInitialSelection.Items[lbInitialSelection.SelectedIndex].ToString();
             try
             {
                 // The text up to and including the first backslash goes to cmbDrive, the text
@@ -592,13 +556,11 @@ namespace Garmevan.ClientDeployment
                 dialog.cmbDrive.Text = item.Substring(0, backslash + 1);
                 dialog.txtPath.Text = item.Substring(backslash + 1, item.IndexOf('=') - backslash - 1);
                 dialog.cmbFilter.Text = item.Substring(item.IndexOf('=') + 1, item.Length - item.IndexOf('=') - 1);
-
             }
             catch { }
 
             if (dialog.ShowDialog() == DialogResult.OK)
             {
-
                 // Uses the same "prefix + path = filter" format as addSelection_Click, so the parse
                 // above can read it back.
                 lbInitialSelection.Items[lbInitialSelection.SelectedIndex] = dialog.cmbDrive.Text + dialog.txtPath.Text + "=" + dialog.cmbFilter.Text;

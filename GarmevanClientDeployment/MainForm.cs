@@ -770,19 +770,19 @@ namespace Garmevan.ClientDeployment
             chkRemote.Visible = CurrentDeployment.IsESE;
         }
         private void Wizard_BackButtonClick(WizardControl sender, WizardClickEventArgs args)
-						{
-							WizardStep step = Wizard.WizardSteps[Wizard.CurrentStepIndex-1];
-							int stepIndex = step.StepIndex;
-							while (!step.Visible && stepIndex>0)
-							{
-								stepIndex--;
-								step = Wizard.WizardSteps[stepIndex];
-							}
-							if (stepIndex<Wizard.CurrentStepIndex-1)
-							{
-								Wizard.CurrentStepIndex = stepIndex+1;
-							}
-							pnlProxySettings.Visible = cbShowAdvancedOptions.Checked && !CurrentDeployment.IsESE;
-						}
+        {
+            WizardStep step = Wizard.WizardSteps[Wizard.CurrentStepIndex-1];
+            int stepIndex = step.StepIndex;
+            while (!step.Visible && stepIndex>0)
+            {
+                stepIndex--;
+                step = Wizard.WizardSteps[stepIndex];
+            }
+            if (stepIndex<Wizard.CurrentStepIndex-1)
+            {
+                Wizard.CurrentStepIndex = stepIndex+1;
+            }
+            pnlProxySettings.Visible = cbShowAdvancedOptions.Checked && !CurrentDeployment.IsESE;
+        }
     }
 }
