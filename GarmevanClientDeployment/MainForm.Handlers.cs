@@ -280,9 +280,7 @@ namespace Garmevan.ClientDeployment
                 if (message.Contains("successfully") || message.Contains("canceled") || message.Contains("Failed"))
                     prefix = "";
                 lblProgress.Text = String.Format("{0}{1}", prefix, message);
-            }
-               
-            ));
+            }));
         }
 	    #endregion
 
@@ -567,8 +565,6 @@ namespace Garmevan.ClientDeployment
                 CurrentDeployment.InitialSelection[lbInitialSelection.SelectedIndex] = lbInitialSelection.Items[lbInitialSelection.SelectedIndex].ToString();
             }
 		}
-
-
 
 		private void installerUI_Click(object sender, EventArgs e)
 		{

@@ -753,7 +753,6 @@ namespace Garmevan.ClientDeployment
                 newStep = Wizard.WizardSteps[wpOptimisation.StepIndex+1];
             }
 
-
             int newStepIndex = newStep.StepIndex;
             while (!newStep.Visible && newStepIndex<Wizard.WizardSteps.Count-1)
             {
