@@ -84,7 +84,7 @@ public class WizardTests : IDisposable
 
     private WizardControl Wizard { get { return TestUtil.Field<WizardControl>(form, "Wizard"); } }
 
-    private string StepName { get { return ((Control)Wizard.WizardSteps[Wizard.CurrentStepIndex]).Name; } }
+    private string StepName { get { return Wizard.WizardSteps[Wizard.CurrentStepIndex].Name; } }
 
     private string Next()
     {
