@@ -223,12 +223,10 @@ namespace com.garmevan.console.reportsview
                 DialogUtils.ShowErrorDialog( Toplevel as Window, ResMan.GetString("EmailToWarning") );
                 return false;
             }
-            // Splitting on these separators yields empty parts for doubled or trailing separators,
-            // and those are skipped instead of rejected. For example "a@x; b@y" splits into "a@x",
-            // "", "b@y".
-            char[] addrDelims = {',', ';', ':', ' '};
-
-            string[] toAddresses = toTxt.Text.Split(addrDelims);
+            // Splitting on the address separators yields empty parts for doubled or trailing
+            // separators, and those are skipped instead of rejected. For example "a@x; b@y" splits
+            // into "a@x", "", "b@y".
+            string[] toAddresses = toTxt.Text.Split(EmailReportDelivery.EMAIL_TEXT_DELIMS);
             foreach( string addr in toAddresses )
             {
                 if (!addr.Equals(string.Empty) && !Utils.validEmail(addr))
@@ -241,7 +239,7 @@ namespace com.garmevan.console.reportsview
             // CC is optional; it is only checked when it holds something other than whitespace.
             if (!ccTxt.Text.Trim().Equals( string.Empty ))
             {
-                string[] ccAddresses = ccTxt.Text.Split(addrDelims);
+                string[] ccAddresses = ccTxt.Text.Split(EmailReportDelivery.EMAIL_TEXT_DELIMS);
                 foreach( string addr in ccAddresses )
                 {
                     if( !addr.Equals( string.Empty ) && !Utils.validEmail(addr))
