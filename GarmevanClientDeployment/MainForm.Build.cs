@@ -443,8 +443,8 @@ namespace Garmevan.ClientDeployment
         /// <summary>
         /// Runs on the background worker. It fetches the client update, then, for ESE, the brand
         /// update that matches it, then the JRE when one is included. Any failure with no cached
-        /// fallback throws, and downloadThread_RunWorkerCompleted reports it. The command-line server overrides
-        /// the deployment's name server.
+        /// fallback throws, and downloadThread_RunWorkerCompleted reports it. The command-line
+        /// server overrides the deployment's name server.
         /// </summary>
         private void DownloadUpdates(BackgroundWorker worker)
         {
